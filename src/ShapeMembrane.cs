@@ -1,0 +1,121 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace Diagramer
+{
+	/// <summary>
+	/// Membrane node: a row of head circles with two tails each, mirrored top and bottom.
+	/// </summary>
+	[Serializable]
+	public class ShapeMembrane:Node
+	{
+		private ShapeMembrane():base()
+		{}
+
+				
+		#region construction
+		public ShapeMembrane(Point pLocation,
+			Size pSize,
+			Color pColorCenter,
+			Color pColorBoundary,
+			Pen   pPen,
+			Font  pFont,
+			string pCaption,
+			GradientCenterStyle pStyle
+			)
+		{
+			_shapeType = ShapeGenre.Membrane;
+			_location  = pLocation;
+			_size		= pSize;
+			this._colorCenter = pColorCenter;
+			this._colorOut    = pColorBoundary;
+			this._font		  = pFont;
+			this._caption	  = pCaption;
+			this._lineColor   = pPen.Color;
+			this._lineWidth   = pPen.Width;
+			this._gradientStyle = pStyle;
+		}
+		#endregion
+
+
+
+		public override void Draw(Graphics g)
+		{
+            try
+            {
+
+                this._rectRegion = new Rectangle(_location, _size);
+
+                GraphicsPath gpTemp = new GraphicsPath();
+
+                float X = _location.X;
+                float Y = _location.Y;
+
+                float height = _size.Width / 6;
+                float width = _size.Height / 6;
+
+                // There is one column per step. width here is Height/6, the same as the circle
+                // size. With Width 120 and Height 60 the step is 10, giving 11 columns.
+                for (int i = 0; i < _size.Width / width - 1; i++)
+                {
+
+                    PointF[] start, end;
+                    Matrix flip;
+
+                    PointF[] startE = 
+				    {
+					    new PointF(X+width/2,width+Y),
+					    new PointF(X+width/5,width*1.5f+Y),
+					    new PointF(X+width*0.45f,width*2.5f+Y),
+					    new PointF(X+width/5,width*3+Y),
+					    new PointF(X+width*0.46f,width*2.5f+Y),
+					    new PointF(X+width*0.22f,width*1.5f+Y)
+				    };
+
+                    PointF[] endE = 
+				    {
+					    new PointF(X+width/2,width+Y),
+					    new PointF(X+width/5*4,width*1.5f+Y),
+					    new PointF(X+width*0.55f,width*2.5f+Y),
+					    new PointF(X+width/5*4,width*3+Y),
+					    new PointF(X+width*0.54f,width*2.5f+Y),
+					    new PointF(X+width*0.78f,width*1.5f+Y)
+				    };
+
+                    start = startE;
+                    end = endE;
+
+                    gpTemp.AddEllipse(X, Y, width, width);
+                    gpTemp.AddClosedCurve(start);
+                    gpTemp.AddClosedCurve(end);
+                    // The flip mirrors about y = Y + 3 steps, the middle of the box. The first
+                    // flip moves this column's closed tails to the bottom. The second brings them
+                    // back up and sends the open-tail set just added below. Earlier columns flip
+                    // twice and stay put.
+                    flip = new Matrix(1, 0, 0, -1, 0, Y * 2 + 6 * width);
+                    gpTemp.Transform(flip);
+
+                    gpTemp.AddEllipse(X, Y, width, width);
+                    gpTemp.AddCurve(start);
+                    gpTemp.AddCurve(end);
+
+                    X = X + width;
+                    gpTemp.Transform(flip);
+
+                }
+
+                DrawRadiusFill(g, gpTemp);
+
+
+                gpTemp.Dispose();
+            }
+            catch (Exception ex)
+            {
+                // Drawing errors are shown in a message box, not thrown.
+                MessageBox.Show("Error occured when drawing membrane: " + ex.Message, "Error occured!");
+            }
+        }
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace Diagramer
+{
+	[Serializable]
+	public class ShapeY:Node
+	{
+		private ShapeY():base()
+		{}
+
+				
+		#region construction
+		public ShapeY(Point pLocation,
+					   Size pSize,
+					   Color pColorCenter,
+					   Color pColorBoundary,
+					   Pen   pPen,
+					   Font  pFont,
+					   string pCaption,
+					   GradientCenterStyle pStyle
+						)
+		{
+			_shapeType = ShapeGenre.Y;
+			_location  = pLocation;
+			_size		= pSize;
+			this._colorCenter = pColorCenter;
+			this._colorOut    = pColorBoundary;
+			this._font		  = pFont;
+			this._caption	  = pCaption;
+			// Only the pen's color and width are kept; the Pen object itself is not stored.
+			this._lineColor   = pPen.Color;
+			this._lineWidth   = pPen.Width;
+			this._gradientStyle = pStyle;
+		}
+		#endregion
+
+
+
+		public override void Draw(Graphics g)
+		{
+			this._rectRegion = new Rectangle(_location,_size);
+
+			GraphicsPath gpTemp = new GraphicsPath();
+
+			int X = _location.X;
+			int Y = _location.Y;
+
+			// Integer division runs first, so Width 100 gives 16 and the shape spans 96 px. Here
+			// height is the horizontal step and width the vertical one.
+			float height = _size.Width/6;
+			float width = _size.Height/6;
+
+			// The outline starts and ends at the notch point, so the open curve leaves that point
+			// sharp.
+			PointF[] start,
+				lineEnd = 
+				{
+					new PointF(height*3,width*2),
+					new PointF(height*5,0),
+					new PointF(height*6,width),
+					new PointF(height*4,width*3),
+					new PointF(height*4,width*5),
+					new PointF(height*3,width*6),
+					new PointF(height*2,width*5),
+					new PointF(height*2,width*3),
+					new PointF(0,width),
+					new PointF(height,0),
+					new PointF(height*3,width*2)
+				};
+			
+			start = PointOffset(lineEnd,_location);
+
+			gpTemp.AddCurve(start);
+			gpTemp.CloseFigure();
+
+			DrawRadiusFill(g,gpTemp);
+
+			gpTemp.Dispose();
+		}
+	}
+}
