@@ -1,0 +1,14 @@
+namespace Diagramer
+{
+    /// <summary>
+    /// End mark drawn at the end shape of a connector.
+    /// </summary>
+    public enum LineEndStyle
+    {
+        Flat,
+        Arrow,
+        Bar,
+        PlusArrow,
+        MinusArrow
+    }
+}
