@@ -100,7 +100,7 @@ namespace Diagramer
                 selected = -1;
                 CleanupShapes();
                 LoadPropertyTable();
-                pbxMain_MouseUp(sender, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));     //recover those sides of generic shape that have been disappeared
+                ReDraw();
             }
         }
 
@@ -146,12 +146,12 @@ namespace Diagramer
         {
             try
             {
-                lCopyList = (List<Shape>)Clipboard.GetData("ArrayList");
+                List<Shape> lPasted = (List<Shape>)Clipboard.GetData("ArrayList");
 
-                for (int i = 0; i < lCopyList.Count; ++i)
+                for (int i = 0; i < lPasted.Count; ++i)
                 {
-                    lListShapes.Add(lCopyList[i]);
-                    lUnDo.Push(lCopyList[i], Command.Add);
+                    lListShapes.Add(lPasted[i]);
+                    lUnDo.Push(lPasted[i], Command.Add);
                 }
                 LoadPropertyTable();
                 ReDraw();
@@ -358,7 +358,7 @@ namespace Diagramer
                         case "cmsSendToBack":
                             this.SendToBack(pShape);
                             break;
-                        case "cmsBringToFront":
+                        case "cmsBringtoFront":
                             this.BringToFront(pShape);
                             break;
                         case "cmsSendBackward":

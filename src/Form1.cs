@@ -328,6 +328,7 @@ namespace Diagramer {
 								} else if (lAction != Action.Connect) {
 										ClearSelection();
 										lShape.IsSelected = true;
+										selected = a;
 										lAction = Action.Move;
 										// The items list holds one entry ahead of the shapes.
 										// ClearSelection picks index 0 when nothing is selected,
@@ -340,6 +341,7 @@ namespace Diagramer {
 				// A press on empty canvas clears the selection and starts a rubber-band box.
 				if (!foundShape) {
 						ClearSelection();
+						selected = -1;
 						lAction = Action.MultipleSelect;
 				}
 

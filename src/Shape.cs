@@ -16,6 +16,7 @@ namespace Diagramer
         protected int _order;
         protected bool _isSelected;
         protected bool _isConnector;
+        [NonSerialized]
         protected Cursor _cursor;
         protected Rectangle _rectRegion;
         protected bool _isLocked;
@@ -71,7 +72,7 @@ namespace Diagramer
                 //位于左上角
                 if (rect.IntersectsWith(new Rectangle(_location.X - 5, _location.Y - 5, 10, 10)))
                     _collisionType = CollisionType.TopLeftCorner;
-                else if (rect.IntersectsWith(new Rectangle(_location.X - 5, _location.Y - 5, _size.Width - 10, 10)))//位于上边线
+                else if (rect.IntersectsWith(new Rectangle(_location.X + 5, _location.Y - 5, _size.Width - 10, 10)))//位于上边线
                     _collisionType = CollisionType.TopEdge;
                 else if (rect.IntersectsWith(new Rectangle(_location.X + _size.Width - 5, _location.Y - 5, 10, 10)))//位于右上角
                     _collisionType = CollisionType.TopRightCorner;

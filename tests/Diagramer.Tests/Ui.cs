@@ -60,7 +60,7 @@ namespace Diagramer.Tests
         /// <summary>
         /// Runs pAction while answering, in order, each modal dialog it opens: an answer is the
         /// text of the button to click, optionally after "name|" to type a file name first. Returns
-        /// the texts of the dialogs answered; fails when an answer was left unused.
+        /// the captions of the dialogs answered; fails when an answer was left unused.
         /// </summary>
         public static List<string> Answer(System.Action pAction, params string[] pAnswers)
         {
@@ -81,7 +81,7 @@ namespace Diagramer.Tests
                     if (lButton == null)
                         continue;
                     lAnswers.Dequeue();
-                    lSeen.Add(lForm.Text + ": " + string.Join(" ", Find<Label>(lForm).Select(l => l.Text)));
+                    lSeen.Add(lForm.Text);
                     if (lParts.Length == 2)
                         TypeFileName(lForm, lParts[0]);
                     lButton.PerformClick();
