@@ -376,8 +376,9 @@ namespace Diagramer
         /// <summary>
         /// This is the common tail for every new node. It names the shape from the prefix and its
         /// Order (e.g. "Rect" + 7 gives "Rect7"). It appends the shape to lListShapes and its
-        /// starting location to lOriShapeLocation, records an Add for undo, and draws only this
-        /// shape onto lBitmapdrawingArea instead of redrawing the whole area.
+        /// starting location to lOriShapeLocation, records an Add for undo, marks the file
+        /// modified, and draws only this shape onto lBitmapdrawingArea instead of redrawing the
+        /// whole area.
         /// </summary>
         private void newShapeCommon(Shape lShape,String pName)
         {
@@ -385,6 +386,7 @@ namespace Diagramer
             lListShapes.Add(lShape);
             lOriShapeLocation.Add(lShape.Location);
             lUnDo.Push(lShape, Command.Add);
+            fileModified();
             Graphics lGraphics = Graphics.FromImage(lBitmapdrawingArea);
             lGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             lShape.Draw(lGraphics);
@@ -732,6 +734,7 @@ namespace Diagramer
                     System.IO.Stream stream = System.IO.File.Open(fileName, System.IO.FileMode.Create);
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bformatter
                      = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bformatter.SurrogateSelector = TreeNodeSurrogate.Selector();
                     ArrayList lList = new ArrayList();
                     foreach (TreeNode lNode in trvGroup.Nodes)
                     {

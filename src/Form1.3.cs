@@ -24,11 +24,12 @@ namespace Diagramer
 
                     Stream stream = File.Open(oFD.FileName, FileMode.Open);
 
-                    fileName = oFD.FileName;
-
                     BinaryFormatter bFormatter = new BinaryFormatter();
+                    bFormatter.SurrogateSelector = TreeNodeSurrogate.Selector();
 
                     ArrayList lArray = (ArrayList)bFormatter.Deserialize(stream);
+
+                    fileName = oFD.FileName;
 
                     lListShapes = (List<Shape>)lArray[0];
 
@@ -184,7 +185,11 @@ namespace Diagramer
         //Print preview
         private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // Mono's preview leaves its own print controller on the document; the old one is put
+            // back so that a later print goes to the printer.
+            System.Drawing.Printing.PrintController lController = printDocument1.PrintController;
             printPreviewDialog1.ShowDialog();
+            printDocument1.PrintController = lController;
         }
 
         //Print
@@ -408,7 +413,11 @@ namespace Diagramer
         {
             if (File.Exists("Help.htm"))
             {
-                Process.Start("Help.htm");
+                // Mono's shell execute opens no document on Linux, so there xdg-open opens it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "Help.htm");
+                else
+                    Process.Start("Help.htm");
             }
             else
             {

@@ -60,19 +60,29 @@ namespace Diagramer.Tests
         /// <summary>
         /// Runs pAction while answering, in order, each modal dialog it opens: an answer is the
         /// text of the button to click, optionally after "name|" to type a file name first. Returns
-        /// the captions of the dialogs answered; fails when an answer was left unused.
+        /// the captions of the dialogs answered; fails when an answer was left unused or a dialog
+        /// came that had none.
         /// </summary>
         public static List<string> Answer(System.Action pAction, params string[] pAnswers)
         {
             Queue<string> lAnswers = new Queue<string>(pAnswers);
             List<string> lSeen = new List<string>();
+            List<string> lUnexpected = new List<string>();
             HashSet<Form> lBefore = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer lTimer = new System.Windows.Forms.Timer();
             lTimer.Interval = 100;
             lTimer.Tick += (s, e) =>
             {
                 if (lAnswers.Count == 0)
+                {
+                    // A modal dialog that no answer was given for is closed and reported.
+                    foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => !lBefore.Contains(f) && f.Visible && f.Modal).ToList())
+                    {
+                        lUnexpected.Add(lForm.Text);
+                        lForm.Close();
+                    }
                     return;
+                }
                 string[] lParts = lAnswers.Peek().Split('|');
                 string lButtonText = lParts[lParts.Length - 1];
                 foreach (Form lForm in Application.OpenForms.Cast<Form>().ToList())
@@ -91,7 +101,8 @@ namespace Diagramer.Tests
             lTimer.Start();
             try { pAction(); }
             finally { lTimer.Dispose(); }
-            Xunit.Assert.Empty(lAnswers);
+            Xunit.Assert.True(lAnswers.Count == 0, "Unused answers: " + string.Join(", ", lAnswers));
+            Xunit.Assert.True(lUnexpected.Count == 0, "Dialogs without an answer: " + string.Join(", ", lUnexpected));
             return lSeen;
         }
 
