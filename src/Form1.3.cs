@@ -217,7 +217,6 @@ namespace Diagramer
         {
             Graphics g = e.Graphics;
             g.DrawImage(lBitmapdrawingArea, 0, 0);
-            g.Dispose();
         }
         #endregion
 

@@ -20,6 +20,9 @@ namespace Diagramer.Tests
 
         private static BlockingCollection<System.Action> _work = new BlockingCollection<System.Action>();
         private static Thread _thread;
+        private static Queue<string> _answers = new Queue<string>();
+        private static List<string> _seen = new List<string>();
+        private static List<string> _unexpected = new List<string>();
 
         #endregion
 
@@ -42,10 +45,21 @@ namespace Diagramer.Tests
             {
                 _work.Add(() =>
                 {
-                    try { pBody(); }
+                    System.Windows.Forms.Timer lTimer = new System.Windows.Forms.Timer();
+                    lTimer.Interval = 100;
+                    lTimer.Tick += (s, e) => AnswerDialogs();
+                    _answers.Clear();
+                    _unexpected.Clear();
+                    lTimer.Start();
+                    try
+                    {
+                        pBody();
+                        Xunit.Assert.True(_unexpected.Count == 0, "Dialogs without an answer: " + string.Join(", ", _unexpected));
+                    }
                     catch (Exception e) { lError = ExceptionDispatchInfo.Capture(e); }
                     finally
                     {
+                        lTimer.Dispose();
                         foreach (Form lForm in Application.OpenForms.Cast<Form>().ToList())
                             lForm.Dispose();
                         lDone.Set();
@@ -60,50 +74,42 @@ namespace Diagramer.Tests
         /// <summary>
         /// Runs pAction while answering, in order, each modal dialog it opens: an answer is the
         /// text of the button to click, optionally after "name|" to type a file name first. Returns
-        /// the captions of the dialogs answered; fails when an answer was left unused or a dialog
-        /// came that had none.
+        /// the captions of the dialogs answered; fails when an answer was left unused. A modal
+        /// dialog that comes with no answer left is closed, and fails the test.
         /// </summary>
         public static List<string> Answer(System.Action pAction, params string[] pAnswers)
         {
-            Queue<string> lAnswers = new Queue<string>(pAnswers);
-            List<string> lSeen = new List<string>();
-            List<string> lUnexpected = new List<string>();
-            HashSet<Form> lBefore = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            System.Windows.Forms.Timer lTimer = new System.Windows.Forms.Timer();
-            lTimer.Interval = 100;
-            lTimer.Tick += (s, e) =>
+            foreach (string lAnswer in pAnswers)
+                _answers.Enqueue(lAnswer);
+            _seen.Clear();
+            pAction();
+            List<string> lLeft = _answers.ToList();
+            _answers.Clear();
+            Xunit.Assert.True(lLeft.Count == 0, "Unused answers: " + string.Join(", ", lLeft));
+            return _seen.ToList();
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
             {
-                if (lAnswers.Count == 0)
+                if (_answers.Count == 0)
                 {
-                    // A modal dialog that no answer was given for is closed and reported.
-                    foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => !lBefore.Contains(f) && f.Visible && f.Modal).ToList())
-                    {
-                        lUnexpected.Add(lForm.Text);
-                        lForm.Close();
-                    }
-                    return;
+                    _unexpected.Add(lForm.Text);
+                    lForm.Close();
+                    continue;
                 }
-                string[] lParts = lAnswers.Peek().Split('|');
-                string lButtonText = lParts[lParts.Length - 1];
-                foreach (Form lForm in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    Button lButton = lBefore.Contains(lForm) || !lForm.Visible ? null : Find<Button>(lForm).FirstOrDefault(b => b.Text == lButtonText);
-                    if (lButton == null)
-                        continue;
-                    lAnswers.Dequeue();
-                    lSeen.Add(lForm.Text);
-                    if (lParts.Length == 2)
-                        TypeFileName(lForm, lParts[0]);
-                    lButton.PerformClick();
-                    break;
-                }
-            };
-            lTimer.Start();
-            try { pAction(); }
-            finally { lTimer.Dispose(); }
-            Xunit.Assert.True(lAnswers.Count == 0, "Unused answers: " + string.Join(", ", lAnswers));
-            Xunit.Assert.True(lUnexpected.Count == 0, "Dialogs without an answer: " + string.Join(", ", lUnexpected));
-            return lSeen;
+                string[] lParts = _answers.Peek().Split('|');
+                Button lButton = Find<Button>(lForm).FirstOrDefault(b => b.Text == lParts[lParts.Length - 1]);
+                if (lButton == null)
+                    continue;
+                _answers.Dequeue();
+                _seen.Add(lForm.Text);
+                if (lParts.Length == 2)
+                    TypeFileName(lForm, lParts[0]);
+                lButton.PerformClick();
+                return;
+            }
         }
 
         private static void TypeFileName(Form pDialog, string pName)
