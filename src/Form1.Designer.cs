@@ -1326,7 +1326,7 @@ namespace Diagramer {
 				// label3
 				// 
 				this.label3.AutoSize = true;
-				this.label3.Location = new System.Drawing.Point(136, 30);
+				this.label3.Location = new System.Drawing.Point(136, 4);
 				this.label3.Name = "label3";
 				this.label3.Size = new System.Drawing.Size(50, 13);
 				this.label3.TabIndex = 14;
@@ -1429,7 +1429,7 @@ namespace Diagramer {
 				// label1
 				// 
 				this.label1.AutoSize = true;
-				this.label1.Location = new System.Drawing.Point(136, 56);
+				this.label1.Location = new System.Drawing.Point(136, 4);
 				this.label1.Name = "label1";
 				this.label1.Size = new System.Drawing.Size(50, 13);
 				this.label1.TabIndex = 7;
