@@ -106,6 +106,18 @@ namespace Diagramer.Tests
         }
 
         /// <summary>
+        /// Adds an ellipse (60x30) from the toolbar and drags it from the corner to pX, pY.
+        /// </summary>
+        public Shape AddNodeAt(int pX, int pY)
+        {
+            Click("tsbInsNode");
+            Shape lShape = Shapes[Shapes.Count - 1];
+            Drag(30, 15, 30 + pX, 15 + pY);
+            Xunit.Assert.Equal(new Point(pX, pY), lShape.Location);
+            return lShape;
+        }
+
+        /// <summary>
         /// Press, move in steps and release with the left button, as a drag on the canvas.
         /// </summary>
         public void Drag(int pFromX, int pFromY, int pToX, int pToY)

@@ -15,18 +15,6 @@ namespace Diagramer.Tests
     {
         #region Helpers
 
-        /// <summary>
-        /// Adds an ellipse (60x30) from the toolbar and drags it from the corner to pX, pY.
-        /// </summary>
-        private static Shape AddNodeAt(Driver pDriver, int pX, int pY)
-        {
-            pDriver.Click("tsbInsNode");
-            Shape lShape = pDriver.Shapes.Last();
-            pDriver.Drag(30, 15, 30 + pX, 15 + pY);
-            Assert.Equal(new Point(pX, pY), lShape.Location);
-            return lShape;
-        }
-
         private static Connector Connect(Driver pDriver, int pGlyph, Shape pStart, Shape pEnd)
         {
             pDriver.ClickGlyph(pGlyph);
@@ -43,8 +31,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 300, 250);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(300, 250);
 
                 lDriver.ClickGlyph(2);
                 lDriver.ClickCanvas(130, 115);
@@ -68,8 +56,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 300, 250);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(300, 250);
 
                 lDriver.ClickGlyph(0);
                 lDriver.ClickCanvas(500, 500);
@@ -92,9 +80,9 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 300, 250);
-                Shape lC = AddNodeAt(lDriver, 400, 50);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(300, 250);
+                Shape lC = lDriver.AddNodeAt(400, 50);
 
                 lDriver.ClickCanvas(130, 115);
                 lDriver.Mouse("OnMouseMove", 131, 115, MouseButtons.None);
@@ -125,8 +113,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 300, 250);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(300, 250);
                 lDriver.Drag(90, 90, 380, 300);
                 lDriver.Drag(130, 115, 150, 125);
                 Assert.Equal(new Point(120, 110), lA.Location);
@@ -169,7 +157,7 @@ namespace Diagramer.Tests
                 foreach (int[] c in lCases)
                 {
                     Driver lDriver = new Driver();
-                    Shape lA = AddNodeAt(lDriver, 100, 100);
+                    Shape lA = lDriver.AddNodeAt(100, 100);
                     lDriver.ClickCanvas(130, 115);
                     lDriver.Drag(c[0], c[1], c[0] + c[2], c[1] + c[3]);
                     Assert.Equal(new Rectangle(c[4], c[5], c[6], c[7]), new Rectangle(lA.Location, lA.Size));
@@ -178,7 +166,7 @@ namespace Diagramer.Tests
                 // Dragging past the opposite edge keeps the last valid size: the middle step at
                 // x = 125 gave 60 - 35 = 25, the end at x = 50 would give a negative width.
                 Driver lOther = new Driver();
-                Shape lB = AddNodeAt(lOther, 100, 100);
+                Shape lB = lOther.AddNodeAt(100, 100);
                 lOther.ClickCanvas(130, 115);
                 lOther.Drag(160, 115, 90, 115);
                 Assert.Equal(new Rectangle(100, 100, 25, 30), new Rectangle(lB.Location, lB.Size));
@@ -332,8 +320,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 300, 250);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(300, 250);
                 Connect(lDriver, 0, lA, lB);
                 lDriver.ClickCanvas(330, 265);
 
@@ -358,8 +346,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 300, 250);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(300, 250);
                 Clipboard.Clear();
                 Ui.Answer(() => lDriver.Click("pasteToolStripButton"), "OK");
                 Assert.Equal(2, lDriver.Shapes.Count);
@@ -389,9 +377,9 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 200, 100);
-                Shape lC = AddNodeAt(lDriver, 300, 100);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(200, 100);
+                Shape lC = lDriver.AddNodeAt(300, 100);
                 lDriver.ClickCanvas(130, 115);
 
                 lDriver.ContextClick("cmuMain", "cmsBringtoFront");
@@ -416,7 +404,7 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
+                Shape lA = lDriver.AddNodeAt(100, 100);
                 lDriver.ClickCanvas(130, 115);
                 int[] lBefore = LockCorner(lDriver);
                 lDriver.ContextClick("cmuMain", "lockToolStripMenuItem");
@@ -439,8 +427,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 300, 300);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(300, 300);
                 Connector lConnector = Connect(lDriver, 2, lA, lB);
                 Ui.Answer(() => lDriver.Click("straightenConnectionsToolStripMenuItem"), "OK");
                 Point lMiddle = lConnector.Center(new Rectangle(lConnector.Location, lConnector.Size));
@@ -455,8 +443,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 300, 300);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(300, 300);
                 Connector lConnector = Connect(lDriver, 0, lA, lB);
                 string[] lItems = { "largeToolStripMenuItem", "mediumToolStripMenuItem", "smallToolStripMenuItem", "noneToolStripMenuItem" };
                 int[] lSides = { 15, 10, 5, 1 };

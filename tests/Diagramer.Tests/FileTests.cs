@@ -24,13 +24,6 @@ namespace Diagramer.Tests
             return lPath;
         }
 
-        private static Shape AddNodeAt(Driver pDriver, int pX, int pY)
-        {
-            pDriver.Click("tsbInsNode");
-            Shape lShape = pDriver.Shapes.Last();
-            pDriver.Drag(30, 15, 30 + pX, 15 + pY);
-            return lShape;
-        }
 
         private static void Connect(Driver pDriver, int pGlyph, Point pStart, Point pEnd)
         {
@@ -48,7 +41,7 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                AddNodeAt(lDriver, 100, 100);
+                lDriver.AddNodeAt(100, 100);
                 lDriver.ClickCanvas(130, 115);
                 lDriver.ContextClick("cmuMain", "groupCtxMnu");
 
@@ -75,8 +68,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                AddNodeAt(lDriver, 100, 100);
-                AddNodeAt(lDriver, 300, 250);
+                lDriver.AddNodeAt(100, 100);
+                lDriver.AddNodeAt(300, 250);
                 lDriver.Click("tsbInsText");
                 Ui.Answer(() => lDriver.Click("loadImageToolStripMenuItem"), lPicture + "|Open");
                 lDriver.Drag(10, 5, 410, 405);
@@ -173,7 +166,7 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                AddNodeAt(lDriver, 100, 100);
+                lDriver.AddNodeAt(100, 100);
                 Ui.Answer(() => lDriver.Click("tsbSaveImage"), lPath + "|Save");
                 using (Bitmap lSaved = new Bitmap(lPath))
                 {
@@ -198,7 +191,7 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                AddNodeAt(lDriver, 100, 100);
+                lDriver.AddNodeAt(100, 100);
                 lDriver.Get<System.Drawing.Printing.PrintDocument>("printDocument1").PrintPage += (s, e) => lPages++;
                 Ui.Answer(() => lDriver.Click("printSetupToolStripMenuItem"), "OK");
                 Ui.Answer(() => lDriver.Click("printPreviewToolStripMenuItem"), "Close");

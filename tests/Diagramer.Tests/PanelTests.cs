@@ -15,14 +15,6 @@ namespace Diagramer.Tests
     {
         #region Helpers
 
-        private static Shape AddNodeAt(Driver pDriver, int pX, int pY)
-        {
-            pDriver.Click("tsbInsNode");
-            Shape lShape = pDriver.Shapes.Last();
-            pDriver.Drag(30, 15, 30 + pX, 15 + pY);
-            return lShape;
-        }
-
         private static void ClickTheme(Driver pDriver, int pIndex)
         {
             pDriver.Get<TabControl>("tbcLeft").SelectedTab = pDriver.Get<TabPage>("tpgImage");
@@ -49,8 +41,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Node lA = (Node)AddNodeAt(lDriver, 100, 100);
-                Node lB = (Node)AddNodeAt(lDriver, 300, 100);
+                Node lA = (Node)lDriver.AddNodeAt(100, 100);
+                Node lB = (Node)lDriver.AddNodeAt(300, 100);
                 lDriver.ClickCanvas(130, 115);
                 ClickTheme(lDriver, 1);
                 Assert.Equal(Color.FromArgb(255, 0, 255, 0), lA.ColorBoundary);
@@ -80,8 +72,8 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Node lA = (Node)AddNodeAt(lDriver, 100, 100);
-                AddNodeAt(lDriver, 300, 100);
+                Node lA = (Node)lDriver.AddNodeAt(100, 100);
+                lDriver.AddNodeAt(300, 100);
                 lDriver.Click("tsbProp");
                 ComboBox lItems = lDriver.Get<ComboBox>("cbxItems");
                 Assert.Same(lDriver.Get<TabPage>("tpgProperty"), lDriver.Get<TabControl>("tbcLeft").SelectedTab);
@@ -188,9 +180,9 @@ namespace Diagramer.Tests
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
-                Shape lA = AddNodeAt(lDriver, 100, 100);
-                Shape lB = AddNodeAt(lDriver, 300, 100);
-                Shape lC = AddNodeAt(lDriver, 100, 300);
+                Shape lA = lDriver.AddNodeAt(100, 100);
+                Shape lB = lDriver.AddNodeAt(300, 100);
+                Shape lC = lDriver.AddNodeAt(100, 300);
                 TreeView lTree = lDriver.Get<TreeView>("trvGroup");
                 Assert.Same(lDriver.Get<ContextMenuStrip>("cmuTreeGroup"), lTree.ContextMenuStrip);
 
