@@ -23,6 +23,8 @@ namespace Diagramer.Tests
         public Driver()
         {
             _form = new Form1();
+            Get<FileDialog>("oFD").InitialDirectory = Ui.TempFolder;
+            Get<FileDialog>("sFD").InitialDirectory = Ui.TempFolder;
             _form.Show();
             Application.DoEvents();
         }

@@ -221,7 +221,7 @@ namespace Diagramer.Tests
         [Fact]
         public void ImagesComeFromTheLoadDialogAndFromADroppedFile()
         {
-            string lPath = Path.Combine(Path.GetTempPath(), "diagramer-drop.png");
+            string lPath = Ui.TempFile("drop.png");
             using (Bitmap lPicture = new Bitmap(40, 20))
             {
                 using (Graphics g = Graphics.FromImage(lPicture))

@@ -17,14 +17,6 @@ namespace Diagramer.Tests
     {
         #region Helpers
 
-        private static string TempFile(string pName)
-        {
-            string lPath = Path.Combine(Path.GetTempPath(), "diagramer-" + Guid.NewGuid().ToString("N") + "-" + pName);
-            File.Delete(lPath);
-            return lPath;
-        }
-
-
         private static void Connect(Driver pDriver, int pGlyph, Point pStart, Point pEnd)
         {
             pDriver.ClickGlyph(pGlyph);
@@ -37,7 +29,7 @@ namespace Diagramer.Tests
         [Fact]
         public void NewAsksToSaveAChangedDiagramThenEmptiesTheCanvas()
         {
-            string lPath = TempFile("new.dig");
+            string lPath = Ui.TempFile("new.dig");
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
@@ -60,8 +52,8 @@ namespace Diagramer.Tests
         [Fact]
         public void SaveAsThenOpenBringsBackShapesConnectorsAndGroups()
         {
-            string lPath = TempFile("round.dig");
-            string lPicture = TempFile("picture.png");
+            string lPath = Ui.TempFile("round.dig");
+            string lPicture = Ui.TempFile("picture.png");
             using (Bitmap lBitmap = new Bitmap(20, 10))
                 lBitmap.Save(lPicture, System.Drawing.Imaging.ImageFormat.Png);
             List<string> lSaved = null;
@@ -107,7 +99,7 @@ namespace Diagramer.Tests
         [Fact]
         public void SaveWritesAChangedNamedDiagramAsksForAPathForANewOneAndElseDoesNothing()
         {
-            string lPath = TempFile("mark.dig");
+            string lPath = Ui.TempFile("mark.dig");
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
@@ -132,8 +124,8 @@ namespace Diagramer.Tests
         [Fact]
         public void OpeningAFileThatIsNotADiagramSaysSoAndKeepsTheDiagramAndItsFile()
         {
-            string lPath = TempFile("kept.dig");
-            string lNotes = TempFile("notes.txt");
+            string lPath = Ui.TempFile("kept.dig");
+            string lNotes = Ui.TempFile("notes.txt");
             File.WriteAllText(lNotes, "not a diagram");
             Ui.Run(() =>
             {
@@ -162,7 +154,7 @@ namespace Diagramer.Tests
         [Fact]
         public void SaveImageWritesAPngOfTheCanvasAndCopyImagePutsTheCanvasOnTheClipboard()
         {
-            string lPath = TempFile("canvas.png");
+            string lPath = Ui.TempFile("canvas.png");
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
@@ -211,7 +203,7 @@ namespace Diagramer.Tests
         [Fact]
         public void HelpContentsOpensHelpHtmOrSaysItIsMissingAndAboutShowsTheBox()
         {
-            string lFolder = TempFile("help");
+            string lFolder = Ui.TempFile("help");
             Directory.CreateDirectory(lFolder);
             string lBrowser = Path.Combine(lFolder, "browser");
             File.WriteAllText(lBrowser, "#!/bin/sh\necho \"$1\" > \"" + lFolder + "/opened\"\n");
@@ -247,7 +239,7 @@ namespace Diagramer.Tests
         [Fact]
         public void ExitAsksThenSavesAndClosesAndClosingTheWindowAsksToSaveAChange()
         {
-            string lPath = TempFile("exit.dig");
+            string lPath = Ui.TempFile("exit.dig");
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();

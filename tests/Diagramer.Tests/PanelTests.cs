@@ -139,7 +139,7 @@ namespace Diagramer.Tests
                     lDriver.ClickCanvas(lLast.Location.X + 20, lLast.Location.Y + 20);
                 }
                 Assert.Equal(3, lDriver.Shapes.Count(s => s.IsConnector));
-                string lPicture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "diagramer-panel.png");
+                string lPicture = Ui.TempFile("panel.png");
                 using (Bitmap lBitmap = new Bitmap(30, 30))
                     lBitmap.Save(lPicture, System.Drawing.Imaging.ImageFormat.Png);
                 Ui.Answer(() => lDriver.Click("loadImageToolStripMenuItem"), lPicture + "|Open");

@@ -23,6 +23,10 @@ namespace Diagramer.Tests
         private static Queue<string> _answers = new Queue<string>();
         private static List<string> _seen = new List<string>();
         private static List<string> _unexpected = new List<string>();
+        private static Form _current;
+        private static int _ticks;
+        private static bool _answered;
+        private static string _folder;
 
         #endregion
 
@@ -50,6 +54,7 @@ namespace Diagramer.Tests
                     lTimer.Tick += (s, e) => AnswerDialogs();
                     _answers.Clear();
                     _unexpected.Clear();
+                    _current = null;
                     lTimer.Start();
                     try
                     {
@@ -75,7 +80,7 @@ namespace Diagramer.Tests
         /// Runs pAction while answering, in order, each modal dialog it opens: an answer is the
         /// text of the button to click, optionally after "name|" to type a file name first. Returns
         /// the captions of the dialogs answered; fails when an answer was left unused. A modal
-        /// dialog that comes with no answer left is closed, and fails the test.
+        /// dialog that comes with no answer left is cancelled, and fails the test.
         /// </summary>
         public static List<string> Answer(System.Action pAction, params string[] pAnswers)
         {
@@ -83,33 +88,78 @@ namespace Diagramer.Tests
                 _answers.Enqueue(lAnswer);
             _seen.Clear();
             pAction();
+            AnswerDialogs();
             List<string> lLeft = _answers.ToList();
             _answers.Clear();
             Xunit.Assert.True(lLeft.Count == 0, "Unused answers: " + string.Join(", ", lLeft));
             return _seen.ToList();
         }
 
+        /// <summary>
+        /// Called by the timer: a dialog is answered once it has been up for a few ticks, so that
+        /// it has finished filling itself in, and again every second while it stays up. Its answer
+        /// is used up when it has gone.
+        /// </summary>
         private static void AnswerDialogs()
         {
-            foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+            Form lForm = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+            if (lForm != _current)
             {
-                if (_answers.Count == 0)
-                {
-                    _unexpected.Add(lForm.Text);
+                if (_current != null && _answered)
+                    _answers.Dequeue();
+                _current = lForm;
+                _ticks = 0;
+                _answered = false;
+            }
+            if (lForm == null || ++_ticks < 3 || _ticks % 10 != 3)
+                return;
+            if (_answers.Count == 0)
+            {
+                _unexpected.Add(lForm.Text);
+                Button lCancel = Find<Button>(lForm).FirstOrDefault(b => b.Text == "Cancel");
+                if (lCancel != null)
+                    lCancel.PerformClick();
+                else
                     lForm.Close();
-                    continue;
-                }
-                string[] lParts = _answers.Peek().Split('|');
-                Button lButton = Find<Button>(lForm).FirstOrDefault(b => b.Text == lParts[lParts.Length - 1]);
-                if (lButton == null)
-                    continue;
-                _answers.Dequeue();
-                _seen.Add(lForm.Text);
-                if (lParts.Length == 2)
-                    TypeFileName(lForm, lParts[0]);
-                lButton.PerformClick();
                 return;
             }
+            string[] lParts = _answers.Peek().Split('|');
+            Button lButton = Find<Button>(lForm).FirstOrDefault(b => b.Text == lParts[lParts.Length - 1]);
+            if (lButton == null)
+                return;
+            if (!_answered)
+                _seen.Add(lForm.Text);
+            _answered = true;
+            if (lParts.Length == 2)
+                TypeFileName(lForm, lParts[0]);
+            lButton.PerformClick();
+        }
+
+        /// <summary>
+        /// The tests' own folder, emptied once a run: the file dialogs start in it, since Mono's
+        /// can hang while it lists a large folder such as /tmp.
+        /// </summary>
+        public static string TempFolder
+        {
+            get
+            {
+                lock (_work)
+                {
+                    if (_folder == null)
+                    {
+                        _folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "diagramer-tests");
+                        if (System.IO.Directory.Exists(_folder))
+                            System.IO.Directory.Delete(_folder, true);
+                        System.IO.Directory.CreateDirectory(_folder);
+                    }
+                    return _folder;
+                }
+            }
+        }
+
+        public static string TempFile(string pName)
+        {
+            return System.IO.Path.Combine(TempFolder, Guid.NewGuid().ToString("N").Substring(0, 8) + "-" + pName);
         }
 
         private static void TypeFileName(Form pDialog, string pName)
