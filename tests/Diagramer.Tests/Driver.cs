@@ -120,6 +120,18 @@ namespace Diagramer.Tests
         }
 
         /// <summary>
+        /// Clicks the connector glyph pGlyph, then the two points on the canvas; returns the
+        /// newest connector, which goes in at the front of the list.
+        /// </summary>
+        public Connector Connect(int pGlyph, Point pStart, Point pEnd)
+        {
+            ClickGlyph(pGlyph);
+            ClickCanvas(pStart.X, pStart.Y);
+            ClickCanvas(pEnd.X, pEnd.Y);
+            return Shapes[0] as Connector;
+        }
+
+        /// <summary>
         /// Press, move in steps and release with the left button, as a drag on the canvas.
         /// </summary>
         public void Drag(int pFromX, int pFromY, int pToX, int pToY)

@@ -17,10 +17,7 @@ namespace Diagramer.Tests
 
         private static Connector Connect(Driver pDriver, int pGlyph, Shape pStart, Shape pEnd)
         {
-            pDriver.ClickGlyph(pGlyph);
-            pDriver.ClickCanvas(pStart.Location.X + 30, pStart.Location.Y + 15);
-            pDriver.ClickCanvas(pEnd.Location.X + 30, pEnd.Location.Y + 15);
-            return (Connector)pDriver.Shapes.First(s => s.IsConnector);
+            return pDriver.Connect(pGlyph, new Point(pStart.Location.X + 30, pStart.Location.Y + 15), new Point(pEnd.Location.X + 30, pEnd.Location.Y + 15));
         }
 
         #endregion

@@ -15,17 +15,6 @@ namespace Diagramer.Tests
     /// </summary>
     public class FileTests
     {
-        #region Helpers
-
-        private static void Connect(Driver pDriver, int pGlyph, Point pStart, Point pEnd)
-        {
-            pDriver.ClickGlyph(pGlyph);
-            pDriver.ClickCanvas(pStart.X, pStart.Y);
-            pDriver.ClickCanvas(pEnd.X, pEnd.Y);
-        }
-
-        #endregion
-
         [Fact]
         public void NewAsksToSaveAChangedDiagramThenEmptiesTheCanvas()
         {
@@ -65,9 +54,9 @@ namespace Diagramer.Tests
                 lDriver.Click("tsbInsText");
                 Ui.Answer(() => lDriver.Click("loadImageToolStripMenuItem"), lPicture + "|Open");
                 lDriver.Drag(10, 5, 410, 405);
-                Connect(lDriver, 0, new Point(130, 115), new Point(330, 265));
-                Connect(lDriver, 1, new Point(130, 115), new Point(75, 25));
-                Connect(lDriver, 2, new Point(75, 25), new Point(330, 265));
+                lDriver.Connect(0, new Point(130, 115), new Point(330, 265));
+                lDriver.Connect(1, new Point(130, 115), new Point(75, 25));
+                lDriver.Connect(2, new Point(75, 25), new Point(330, 265));
                 lDriver.Drag(90, 90, 380, 300);
                 lDriver.ContextClick("cmuMain", "groupCtxMnu");
 
