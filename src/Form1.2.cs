@@ -36,7 +36,7 @@ namespace Diagramer
             filename = String.Empty;
             if ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
             {
-                Array data = e.Data.GetData("FileName") as Array;
+                Array data = e.Data.GetData(DataFormats.FileDrop) as Array;
                 if (data != null)
                 {
                     if ((data.Length == 1) && (data.GetValue(0) is String))

@@ -185,11 +185,12 @@ namespace Diagramer
         //Print preview
         private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Mono's preview leaves its own print controller on the document; the old one is put
-            // back so that a later print goes to the printer.
-            System.Drawing.Printing.PrintController lController = printDocument1.PrintController;
+            // Mono's preview uses its own controller only when the document's is not the one its
+            // print dialog leaves, and leaves its own behind; a plain one is put in place before
+            // and after, so the preview makes its pages and a later print goes to the printer.
+            printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
             printPreviewDialog1.ShowDialog();
-            printDocument1.PrintController = lController;
+            printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
         }
 
         //Print

@@ -864,7 +864,7 @@ namespace Diagramer {
 					0,
 					0,
 					-2147483648});
-				this.nudX.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nudX_KeyUp);
+				this.nudX.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudX_KeyUp);
 				// 
 				// lblY
 				// 
@@ -891,7 +891,7 @@ namespace Diagramer {
 					0,
 					0,
 					-2147483648});
-				this.nudY.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nudY_KeyUp);
+				this.nudY.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudY_KeyUp);
 				// 
 				// lblW
 				// 
@@ -913,7 +913,7 @@ namespace Diagramer {
 					0,
 					0,
 					0});
-				this.nudW.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nudW_KeyUp);
+				this.nudW.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudW_KeyUp);
 				// 
 				// label2
 				// 
@@ -935,7 +935,7 @@ namespace Diagramer {
 					0,
 					0,
 					0});
-				this.nudH.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nudH_KeyUp);
+				this.nudH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudH_KeyUp);
 				// 
 				// btnLock
 				// 
@@ -992,7 +992,7 @@ namespace Diagramer {
 					0,
 					0,
 					0});
-				this.nudLineWidth.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nudLineWidth_KeyUp);
+				this.nudLineWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudLineWidth_KeyUp);
 				// 
 				// label4
 				// 
@@ -1115,7 +1115,7 @@ namespace Diagramer {
 					0,
 					0,
 					0});
-				this.nudFillTransparency.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nudFillTransparency_KeyUp);
+				this.nudFillTransparency.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudFillTransparency_KeyUp);
 				// 
 				// lblHighLightColor
 				// 
@@ -1281,7 +1281,7 @@ namespace Diagramer {
 					0,
 					0,
 					0});
-				this.nudFocus.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nudFocus_KeyUp);
+				this.nudFocus.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudFocus_KeyUp);
 				// 
 				// lblScale
 				// 
@@ -1303,7 +1303,7 @@ namespace Diagramer {
 					0,
 					0,
 					0});
-				this.nudScale.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nudScale_KeyUp);
+				this.nudScale.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudScale_KeyUp);
 				// 
 				// lblGradientDirection
 				// 
@@ -1514,7 +1514,7 @@ namespace Diagramer {
 					0,
 					0,
 					-2147483648});
-				this.nudRotation.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nudRotation_KeyUp);
+				this.nudRotation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudRotation_KeyUp);
 				// 
 				// ckbAutoFont
 				// 

@@ -20,6 +20,19 @@ namespace Diagramer.Tests
             return pDriver.Connect(pGlyph, new Point(pStart.Location.X + 30, pStart.Location.Y + 15), new Point(pEnd.Location.X + 30, pEnd.Location.Y + 15));
         }
 
+        /// <summary>
+        /// The data of a file drop as Mono's X11 drop gives it: the paths as string[] under
+        /// FileDrop, the first path as one string under "FileName" and "FileNameW".
+        /// </summary>
+        private static DataObject FileDrop(params string[] pFiles)
+        {
+            DataObject lData = new DataObject();
+            lData.SetData(DataFormats.FileDrop, pFiles);
+            lData.SetData("FileName", pFiles[0]);
+            lData.SetData("FileNameW", pFiles[0]);
+            return lData;
+        }
+
         #endregion
 
         [Fact]
@@ -234,8 +247,7 @@ namespace Diagramer.Tests
                 Assert.Equal(new Size(40, 20), lLoaded.Size);
                 Assert.Equal(Color.Red.ToArgb(), lDriver.Pixel(20, 10).ToArgb());
 
-                DataObject lData = new DataObject();
-                lData.SetData("FileName", new[] { lPath });
+                DataObject lData = FileDrop(lPath);
                 Point lScreen = lDriver.Canvas.PointToScreen(new Point(200, 150));
                 DragEventArgs lDrop = new DragEventArgs(lData, 0, lScreen.X, lScreen.Y, DragDropEffects.Copy, DragDropEffects.None);
                 lDriver.Raise(lDriver.Canvas, "OnDragEnter", lDrop);
@@ -256,8 +268,7 @@ namespace Diagramer.Tests
                 Driver lDriver = new Driver();
                 foreach (string[] lFiles in new[] { new[] { "a.txt" }, new[] { "a.png", "b.png" }, new[] { "A.BMP" } })
                 {
-                    DataObject lData = new DataObject();
-                    lData.SetData("FileName", lFiles);
+                    DataObject lData = FileDrop(lFiles);
                     DragEventArgs lDrag = new DragEventArgs(lData, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
                     lDriver.Raise(lDriver.Canvas, "OnDragEnter", lDrag);
                     Assert.Equal(lFiles[0] == "A.BMP" ? DragDropEffects.Copy : DragDropEffects.None, lDrag.Effect);

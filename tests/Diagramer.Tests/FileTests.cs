@@ -168,19 +168,22 @@ namespace Diagramer.Tests
         {
             string lFolder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             DateTime lStart = DateTime.Now.AddSeconds(-1);
-            int lPages = 0;
+            // Whether each page printed was made for the preview.
+            List<bool> lPages = new List<bool>();
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
                 lDriver.AddNodeAt(100, 100);
-                lDriver.Get<System.Drawing.Printing.PrintDocument>("printDocument1").PrintPage += (s, e) => lPages++;
+                System.Drawing.Printing.PrintDocument lDocument = lDriver.Get<System.Drawing.Printing.PrintDocument>("printDocument1");
+                lDocument.PrintPage += (s, e) => lPages.Add(lDocument.PrintController.IsPreview);
                 Ui.Answer(() => lDriver.Click("printSetupToolStripMenuItem"), "OK");
                 Ui.Answer(() => lDriver.Click("printPreviewToolStripMenuItem"), "Close");
-                Assert.Equal(1, lPages);
                 Ui.Answer(() => lDriver.Click("printToolStripMenuItem"), "Cancel");
-                Assert.Equal(1, lPages);
+                Assert.Equal(new[] { true }, lPages);
                 Ui.Answer(() => lDriver.Click("printToolStripMenuItem"), "OK");
-                Assert.Equal(2, lPages);
+                // A preview after a print makes its page for the preview, not for the printer.
+                Ui.Answer(() => lDriver.Click("printPreviewToolStripMenuItem"), "Close");
+                Assert.Equal(new[] { true, false, true }, lPages);
             });
             // The PDF printer writes each print into ~/PDF.
             Func<bool> lPrinted = () => Directory.Exists(lFolder) && Directory.GetFiles(lFolder, "*.pdf").Any(f => File.GetLastWriteTime(f) >= lStart);

@@ -28,9 +28,16 @@ namespace Diagramer.Tests
             pDriver.Raise(lTree, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, lAt.X, lAt.Y, 0));
         }
 
+        /// <summary>
+        /// Enter as Mono raises it: KeyDown and KeyUp in a text box, only KeyDown in a
+        /// NumericUpDown.
+        /// </summary>
         private static void Enter(Driver pDriver, string pField)
         {
-            pDriver.Raise(pDriver.Get<Control>(pField), "OnKeyUp", new KeyEventArgs(Keys.Return));
+            Control lField = pDriver.Get<Control>(pField);
+            pDriver.Raise(lField, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            if (!(lField is NumericUpDown))
+                pDriver.Raise(lField, "OnKeyUp", new KeyEventArgs(Keys.Return));
         }
 
         #endregion
@@ -89,9 +96,10 @@ namespace Diagramer.Tests
                 Assert.Equal(100, lDriver.Get<NumericUpDown>("nudX").Value);
 
                 lDriver.Get<TextBox>("tbxName").Text = "Kinase";
-                lDriver.Get<NumericUpDown>("nudW").Value = 80;
                 Enter(lDriver, "tbxName");
                 Assert.Equal("Kinase", lA.Name);
+                lDriver.Get<NumericUpDown>("nudW").Text = "80";
+                Enter(lDriver, "nudW");
                 Assert.Equal(new Size(80, 30), lA.Size);
 
                 lDriver.Get<ColorDialog>("colorD").Color = Color.Red;

@@ -126,7 +126,16 @@ namespace Diagramer.Tests
             string[] lParts = _answers.Peek().Split('|');
             Button lButton = Find<Button>(lForm).FirstOrDefault(b => b.Text == lParts[lParts.Length - 1]);
             if (lButton == null)
+            {
+                // A dialog still without the answer's button after five seconds is not the one
+                // the answer is for, such as an error box: it is closed and fails the test.
+                if (_ticks > 50)
+                {
+                    _unexpected.Add(lForm.Text);
+                    lForm.Close();
+                }
                 return;
+            }
             if (!_answered)
                 _seen.Add(lForm.Text);
             _answered = true;
