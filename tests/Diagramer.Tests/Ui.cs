@@ -113,27 +113,20 @@ namespace Diagramer.Tests
             }
             if (lForm == null || ++_ticks < 3 || _ticks % 10 != 3)
                 return;
-            if (_answers.Count == 0)
+            string[] lParts = _answers.Count == 0 ? new string[0] : _answers.Peek().Split('|');
+            Button lButton = Find<Button>(lForm).FirstOrDefault(b => lParts.Length > 0 && b.Text == lParts[lParts.Length - 1]);
+            if (lButton == null)
             {
+                // A dialog with no answer left, or still without the answer's button after five
+                // seconds (an error box, say), is cancelled and fails the test.
+                if (lParts.Length > 0 && _ticks <= 50)
+                    return;
                 _unexpected.Add(lForm.Text);
                 Button lCancel = Find<Button>(lForm).FirstOrDefault(b => b.Text == "Cancel");
                 if (lCancel != null)
                     lCancel.PerformClick();
                 else
                     lForm.Close();
-                return;
-            }
-            string[] lParts = _answers.Peek().Split('|');
-            Button lButton = Find<Button>(lForm).FirstOrDefault(b => b.Text == lParts[lParts.Length - 1]);
-            if (lButton == null)
-            {
-                // A dialog still without the answer's button after five seconds is not the one
-                // the answer is for, such as an error box: it is closed and fails the test.
-                if (_ticks > 50)
-                {
-                    _unexpected.Add(lForm.Text);
-                    lForm.Close();
-                }
                 return;
             }
             if (!_answered)
