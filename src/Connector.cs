@@ -122,6 +122,8 @@ namespace Diagramer
 
             Pen lPen = new Pen(_lineColor, _lineWidth);
             Brush lBrush = new SolidBrush(_fillColor);
+            lPen.Dispose();
+            lBrush.Dispose();
 
             // This places the handle midway between the start shape's far corner and the end
             // shape's location, 10 pixels higher. Example: start at (0,0) with size 100x50 and end
@@ -200,9 +202,8 @@ namespace Diagramer
 
             float x, y, xt, yt;
 
-            // For a purely horizontal or vertical line this returns p1 unchanged, so the cap
-            // collapses onto the start point.
-            if (xl == 0 || yl == 0)
+            // Only when both points coincide is p1 returned unchanged, as there is no direction.
+            if (xl == 0 && yl == 0)
             {
                 return p1;
             }
@@ -283,6 +284,8 @@ namespace Diagramer
 
             if (_isSelected == true)
             {
+                lBrush.Dispose();
+                lPen.Dispose();
                 lBrush = new SolidBrush(_colorHighlight);
                 lPen = new Pen(_colorHighlight, _lineWidth);
             }
@@ -326,27 +329,32 @@ namespace Diagramer
                 ((Node)_shapeGrab).FontColor = _fontColor;
                 _shapeGrab.Draw(g);
             }
+            lBrush.Dispose();
+            lPen.Dispose();
         }
 
         /// <summary>
         /// This scales the start-to-handle distance by how much the start-to-end distance changes
-        /// when the end moves by MouseDelta, then offsets the result from the start shape's center.
+        /// when the end moves by MouseDelta, turns it as far as the start-to-end line turns, then
+        /// offsets the result from the start shape's center. The handle and the end are taken
+        /// where they were when the drag began (OriLocation, and the end less MouseDelta), so
+        /// every draw for the same travel gives the same handle.
         /// </summary>
         private PointF FollowMove(PointF[] shapeCenters)
         {
             PointF a = shapeCenters[0];
-            PointF b = shapeCenters[1];
-            PointF c = shapeCenters[2];
+            PointF b = Center(new Rectangle(_oriLocation, _size));
+            PointF c = new PointF(shapeCenters[2].X - _mouseD.X, shapeCenters[2].Y - _mouseD.Y);
 
             PointF aMean = shapeCenters[0];
-            PointF cMove = new PointF(c.X + _mouseD.X, c.Y + _mouseD.Y);
+            PointF cMove = shapeCenters[2];
 
             double ab = Distance(a, b);
             double ac = Distance(a, c);
             double aMeanCMove = Distance(aMean, cMove);
 
             double abMove = ab / ac * aMeanCMove;
-            double angle = Math.Atan(b.Y / b.X) - Math.Atan(c.Y / c.X) + Math.Atan(cMove.Y / cMove.X);
+            double angle = Math.Atan2(b.Y - a.Y, b.X - a.X) - Math.Atan2(c.Y - a.Y, c.X - a.X) + Math.Atan2(cMove.Y - a.Y, cMove.X - a.X);
             double bMoveX = abMove * Math.Cos(angle);
             double bMoveY = abMove * Math.Sin(angle);
 
@@ -400,16 +408,16 @@ namespace Diagramer
                 // The rotations +15, -30, +15 leave three strokes: the stem plus wings at +15 and
                 // -15 degrees.
                 case LineEndStyle.Arrow:
-                    shape = new GraphicsPath();
+                    shape.Reset();
                     shape.AddLine(pStart, pEnd);
                     matrix.RotateAt(15, pEnd);
                     shape.Transform(matrix);
                     shape.AddLine(pStart, pEnd);
-                    matrix = new Matrix();
+                    matrix.Reset();
                     matrix.RotateAt(-30, pEnd);
                     shape.Transform(matrix);
                     shape.AddLine(pStart, pEnd);
-                    matrix = new Matrix();
+                    matrix.Reset();
                     matrix.RotateAt(15, pEnd);
                     shape.Transform(matrix);
                     g.DrawPath(pPen, shape);
@@ -418,16 +426,16 @@ namespace Diagramer
                 // The rotations +90, -180, +90 leave the stem plus strokes at -90 and +90 degrees,
                 // forming a bar across pEnd.
                 case LineEndStyle.Bar:
-                    shape = new GraphicsPath();
+                    shape.Reset();
                     shape.AddLine(pStart, pEnd);
                     matrix.RotateAt(90, pEnd);
                     shape.Transform(matrix);
                     shape.AddLine(pStart, pEnd);
-                    matrix = new Matrix();
+                    matrix.Reset();
                     matrix.RotateAt(-180, pEnd);
                     shape.Transform(matrix);
                     shape.AddLine(pStart, pEnd);
-                    matrix = new Matrix();
+                    matrix.Reset();
                     matrix.RotateAt(90, pEnd);
                     shape.Transform(matrix);
                     g.DrawPath(pPen, shape);
@@ -441,6 +449,7 @@ namespace Diagramer
             }
 
             matrix.Dispose();
+            shape.Dispose();
         }
 
 

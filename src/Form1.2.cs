@@ -17,7 +17,9 @@ namespace Diagramer
                 // Drag coordinates are in screen space, so they are converted to picture box
                 // coordinates to place the image under the cursor.
                 Point pLocation = pbxMain.PointToClient(new Point(e.X, e.Y));
-                Image lImage = Image.FromFile(lFileName);
+                Image lImage = OpenImage(lFileName);
+                if (lImage == null)
+                    return;
                 Shape lShape = ShapeFactory.ShapeImage(pLocation,lImage);
                 // The image goes through the same path as palette shapes, so it is named "Image "
                 // + Order, gets an undo entry, and has its start location recorded.
@@ -52,6 +54,22 @@ namespace Diagramer
             }
             return ret;
         }    
+        /// <summary>
+        /// Reads the picture of a new image shape. A file that holds no picture is reported, and
+        /// null is returned.
+        /// </summary>
+        private Image OpenImage(string pFileName)
+        {
+            try
+            {
+                return Image.FromFile(pFileName);
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show("Error occured when opening file: " + e.Message, "Error occured!");
+                return null;
+            }
+        }
         private void pbxMain_DragEnter(object sender, DragEventArgs e)
         {
             string lFileName = "";
@@ -78,6 +96,7 @@ namespace Diagramer
             lGraphics = Graphics.FromHwnd(pnlGlyph.Handle);
             lGraphics.DrawImage(lBitmap, 0, 0);
             lGraphics.Dispose();
+            lBitmap.Dispose();
         }
         private void pnlGlyph_MouseMove(object sender, MouseEventArgs e)
         {
@@ -661,7 +680,9 @@ namespace Diagramer
             if(oFD.ShowDialog() != DialogResult.Cancel)
             {
                 Point lPoint = new Point(0, 0);
-                Image lImage = Image.FromFile(oFD.FileName);
+                Image lImage = OpenImage(oFD.FileName);
+                if (lImage == null)
+                    return;
                 Shape lShape = ShapeFactory.ShapeImage(lPoint, lImage);
                 lShape.Name = "Image " + lShape.Order;
                 // Unlike newShapeCommon, this path adds no entry to lOriShapeLocation.
@@ -705,8 +726,8 @@ namespace Diagramer
                 if (sFD.ShowDialog() != DialogResult.Cancel)
                 {
                     fileName = sFD.FileName;
-                    // The title takes the new path before SaveFile runs, and SaveFile sets it
-                    // again once writing succeeds.
+                    // The title takes the new path before SaveFile runs. SaveFile sets it again
+                    // once writing succeeds, or marks it unsaved when writing fails.
                     this.Text = SoftWareName + " - " + fileName;
                     SaveFile();
                 }
@@ -753,7 +774,10 @@ namespace Diagramer
                 }
             }
             catch (Exception e)
-            { MessageBox.Show("Error occured when saving file: " + e.Message, "Error occured!"); }
+            {
+                MessageBox.Show("Error occured when saving file: " + e.Message, "Error occured!");
+                fileModified();
+            }
         }
 
        

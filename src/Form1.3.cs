@@ -26,14 +26,18 @@ namespace Diagramer
 
                     BinaryFormatter bFormatter = new BinaryFormatter();
                     bFormatter.SurrogateSelector = TreeNodeSurrogate.Selector();
+                    bFormatter.Binder = new DiagramBinder();
 
-                    ArrayList lArray = (ArrayList)bFormatter.Deserialize(stream);
+                    ArrayList lArray;
+                    using (stream)
+                        lArray = (ArrayList)bFormatter.Deserialize(stream);
 
                     fileName = oFD.FileName;
 
                     lListShapes = (List<Shape>)lArray[0];
 
                     ArrayList trvNodeArray = (ArrayList)lArray[1];
+                    trvGroup.Nodes.Clear();
                     foreach (TreeNode tn in trvNodeArray)
                         trvGroup.Nodes.Add(tn);
 

@@ -556,10 +556,15 @@ namespace Diagramer
 
             }
             
+            // The sample sits where the first row does, but apart from the palette.
+            lThemeSample = (Node)ShapeFactory.Ellipse(lThemeList[0].Location,lSize,"")  ;
+
             // This runs only after all palette ellipses have been created through the factory.
             ShapeFactory.ClearCounter() ;
 
             lGraphics.Dispose() ;
+            lFont.Dispose() ;
+            lBrush.Dispose() ;
 
             pnlTheme.Width = lBitmapTheme.Width ;
             pnlTheme.Height = lBitmapTheme.Height ;
@@ -582,14 +587,16 @@ namespace Diagramer
 		{
 			Point p = new Point(e.X,e.Y) ;
 			bool flag = false ;
+			bool lHit = false ;
 			int i = 0 ;
-			// The loop stops at the first ellipse under the pointer. Ellipses before it are
-			// unhighlighted, and those after it keep whatever state they had.
+			// The first ellipse under the pointer is highlighted and every other one
+			// unhighlighted.
 			for(; i < lThemeList.Count ; ++i)
 			{
 				Shape lshape = lThemeList[i] ;
-				if(lshape.IsCollision(p))
+				if(!lHit && lshape.IsCollision(p))
 				{
+					lHit = true ;
 					if(!lshape.IsSelected)
 					{
 						lshape.IsSelected = true ;
@@ -598,7 +605,6 @@ namespace Diagramer
 					// This is updated only on a hit, so moving into empty space leaves the last
 					// hovered index in place.
 					ThemeSelected = i ;
-					break ;
 				}
 				else
 				{
@@ -642,14 +648,14 @@ namespace Diagramer
 								lShape.Scale = lTheme.Scale ;
 								lShape.LineColor = lTheme.LineColor ;
 								lShape.LineWidth = lTheme.LineWidth ;
+								fileModified();
 							}
 						}
 					}
 				}
-				// This runs on every left-button release, even when no palette ellipse was hit, so
-				// the file is marked modified after any left click.
+				// This runs on every left-button release, even when no palette ellipse was hit;
+				// the file is marked modified above, only when a theme was put on a shape.
 				ReDraw() ;
-                fileModified();
 			}
 		}
         /// <summary>
@@ -663,11 +669,9 @@ namespace Diagramer
 			// catch leaves both the sample and the shapes unchanged.
 			try
 			{
-				// lThemeList[0] doubles as the current-theme sample drawn by
-				// pnlCurrentTheme_Paint, so this overwrites the first palette entry. A MouseUp on
-				// that ellipse then applies the copied style, while the palette bitmap still shows
-				// the original row.
-				Node lNode_0 = (Node)lThemeList[0] ;
+				// The style goes into the sample drawn by pnlCurrentTheme_Paint, not into the
+				// palette, whose first row keeps its own style.
+				Node lNode_0 = lThemeSample ;
 				Node lNode_1 = (Node)lListShapes[selected] ;
 				lNode_0.GradientStyle = lNode_1.GradientStyle ;
 				lNode_0.ColorBoundary = lNode_1.ColorBoundary ;
@@ -693,12 +697,12 @@ namespace Diagramer
 			// instead of the sample.
 			if(selected == -1)
 			{
-				lGraphics.FillEllipse(new SolidBrush(Color.LightGray),13,3,20,20) ;
-				lGraphics.DrawEllipse(new Pen(Color.Black),13,3,20,20) ;
+				lGraphics.FillEllipse(Brushes.LightGray,13,3,20,20) ;
+				lGraphics.DrawEllipse(Pens.Black,13,3,20,20) ;
 			}
 			else
 			{
-				lThemeList[0].Draw(lGraphics) ;
+				lThemeSample.Draw(lGraphics) ;
 			}
 
 			lGraphics.Dispose() ;
@@ -789,10 +793,9 @@ namespace Diagramer
 								lnode.Nodes.Add(lShape.UID,lShape.Name) ;
 							}
 						}
+						fileModified();
 					}
 				}
-                // This is called even when the dialog is cancelled or a leaf is selected.
-                fileModified();
 			}
 			catch{}
 		}
@@ -944,8 +947,9 @@ namespace Diagramer
 					lShape.Name = e.Label;
 				}
 			}
-            // The file is marked modified even when the edit was cancelled.
-            fileModified();
+            // A cancelled edit, or one that left the text as it was, changes nothing.
+            if (e.Label != null)
+                fileModified();
 		}
     #endregion
         

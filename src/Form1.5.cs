@@ -498,6 +498,8 @@ namespace Diagramer
             // A new glyph shape is created and added to lGlyphList on each draw call.
             lGlyphList.Add(temp);
             temp.Draw(g);
+            pen.Dispose();
+            b.Dispose();
         }
 
         #region Windows Form Designer generated code

@@ -15,6 +15,10 @@ namespace Diagramer {
 		private List<Shape> lListShapes = new List<Shape>();
 		private List<Shape> lGlyphList = new List<Shape>();
 		private List<Shape> lThemeList = new List<Shape>();
+		/// <summary>
+		/// The current-theme sample that btnTheme_Click copies a shape's style into.
+		/// </summary>
+		private Node lThemeSample;
 		private List<Shape> lCopyList = new List<Shape>();
 		/// <summary>
 		/// Counts shape hits while connecting. DrawSelectionBoxSet also resets it to 0 and uses it
@@ -508,13 +512,13 @@ namespace Diagramer {
 								case CollisionType.TopRightCorner:
 										nowWidth = lMouseNow.X - lMouseDown.X + lOriShapeSize.Width;
 										nowHeight = lMouseDown.Y - lMouseNow.Y + lOriShapeSize.Height;
-										if (nowHeight > 0)
+										if (nowWidth > 0 && nowHeight > 0)
 												lListShapes[selected].Location = new Point(lOriShapeLocation[selected].X, lOriShapeLocation[selected].Y - nowHeight + lOriShapeSize.Height);
 										break;
 								case CollisionType.BottomLeftCorner:
 										nowWidth = -lMouseNow.X + lMouseDown.X + lOriShapeSize.Width;
 										nowHeight = lMouseNow.Y - lMouseDown.Y + lOriShapeSize.Height;
-										if (nowWidth > 0)
+										if (nowWidth > 0 && nowHeight > 0)
 												lListShapes[selected].Location = new Point(lOriShapeLocation[selected].X - nowWidth + lOriShapeSize.Width, lOriShapeLocation[selected].Y);
 										break;
 								case CollisionType.BottomRightCorner:
@@ -541,6 +545,7 @@ namespace Diagramer {
 				Pen p = new System.Drawing.Pen(Color.Black);
 				p.DashStyle = DashStyle.Dot;
 				g.DrawLine(p, lMouseNow, lMouseDown);
+				p.Dispose();
 
 				g.Dispose();
 				pbxMain.Image = lBitmapDrawingArea;
@@ -555,6 +560,7 @@ namespace Diagramer {
 				Pen p = new System.Drawing.Pen(Color.Black);
 				p.DashStyle = DashStyle.Dot;
 				g.DrawRectangle(p, RectangleFromPoints(lMouseNow, lMouseDown));
+				p.Dispose();
 
 				g.Dispose();
 				pbxMain.Image = lBitmapDrawingArea;
@@ -593,8 +599,8 @@ namespace Diagramer {
 								lShape.Location = new Point(xPos, yPos);
 
 								// Connectors joined by UID to a moved shape are told to follow,
-								// with the same travel and their own press-time location. Other
-								// connectors are set not to follow.
+								// with the same travel and their own press-time location.
+								// Connectors with neither end selected are set not to follow.
 								if (connectorMovesAlongToolStripMenuItem.Checked && !lShape.IsConnector) {
 										for (int i = 0; i < lListShapes.Count; i++) {
 												Shape s = lListShapes[i];
@@ -605,7 +611,7 @@ namespace Diagramer {
 																s1.MouseDelta = new Point(lMouseNow.X - lMouseDown.X, lMouseNow.Y - lMouseDown.Y);
 																s1.ArtBoardSize = pbxMain.Size;
 																s1.OriLocation = lOriShapeLocation[i];
-														} else
+														} else if (!s1.ShapeStart.IsSelected && !s1.ShapeEnd.IsSelected)
 																s1.Follow = false;
 												}
 										}
@@ -721,6 +727,9 @@ namespace Diagramer {
 								lShape.Location = new Point(xPos, yPos);
 						}
 						lShape.Draw(gr);
+						// Connectors follow only while a drag goes on.
+						if (lShape.IsConnector)
+								((Connector)lShape).Follow = false;
 
 						// Stores the final positions for every shape so the next drag starts from
 						// where shapes now are.

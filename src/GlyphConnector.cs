@@ -70,7 +70,12 @@ namespace Diagramer
             // A selected glyph gets a 2-pixel outline in the highlight colour around its whole
             // region.
             if (_isSelected == true)
-                g.DrawRectangle(new Pen(_colorHighlight, 2), _rectRegion);
+            {
+                using (Pen lHighlight = new Pen(_colorHighlight, 2))
+                    g.DrawRectangle(lHighlight, _rectRegion);
+            }
+            lPen.Dispose();
+            lBrush.Dispose();
         }
         #endregion
     }

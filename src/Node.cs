@@ -225,8 +225,8 @@ namespace Diagramer
                         _font = new Font(_font.FontFamily, fSize);
                 }
                 StringFormat sf = new StringFormat();
-                sf.Alignment = pSAVertical;
-                sf.LineAlignment = pSAHoriz;
+                sf.Alignment = pSAHoriz;
+                sf.LineAlignment = pSAVertical;
 
                 gp.AddString(_caption, _font.FontFamily, (int)pFontStyle, _font.Size, _rectRegion, sf);
             }
@@ -268,13 +268,13 @@ namespace Diagramer
                 }
                 else if (_gradientStyle == GradientCenterStyle.Solid)
                 {
-                    g.FillPath(new SolidBrush(_fillColor), gp);
+                    g.FillPath(b, gp);
                 }
                 else if (_gradientStyle == GradientCenterStyle.Linear)
                 {
                     LinearGradientBrush lgb = new LinearGradientBrush(_rectRegion, _colorOut, _colorCenter, this._linearGradientAngle);
                     lgb.SetSigmaBellShape(_focus, _scale);
-                    m = new Matrix();
+                    m.Reset();
                     // The linear brush turns with the shape and also by its own gradient angle. A
                     // gradient at 0 therefore stays aligned with the shape as it rotates.
                     m.RotateAt(_angle + this._linearGradientAngle, Center(_rectRegion));
@@ -296,7 +296,8 @@ namespace Diagramer
                 // The outline goes on after the fill so that the fill does not cover it. The
                 // caption comes last so that it sits on top of both.
                 g.DrawPath(p, gp);
-                g.FillPath(new SolidBrush(_fontColor), gpFont);//绘制图形文字
+                using (Brush lFontBrush = new SolidBrush(_fontColor))
+                    g.FillPath(lFontBrush, gpFont);//绘制图形文字
 
                 //选中图形之后动态显示的虚线外框
                 if (_isSelected)
@@ -308,6 +309,7 @@ namespace Diagramer
                     gp = SelectionBox(gp);
                     gp.AddRectangle(this._rectRegion);
                     g.DrawPath(pHighlight, gp);
+                    pHighlight.Dispose();
                 }
 
                 //绘制图形上的 “锁”
@@ -318,10 +320,14 @@ namespace Diagramer
                     // the angle.
                     gp = DrawLock();
                     g.DrawPath(pLock, gp);
+                    pLock.Dispose();
                 }
 
                 m.Dispose();
                 gp.Dispose();
+                p.Dispose();
+                b.Dispose();
+                gpFont.Dispose();
             }
             catch { }
         }
@@ -394,9 +400,8 @@ namespace Diagramer
                 // turns clockwise on screen.
                 double rotateangle = rotationAngle * (3.1415926535897931 / 180);
                 r = Math.Sqrt(Math.Pow(offsetx, 2) + Math.Pow(offsety, 2));
-                // The offset ratio is taken as a double, so a vertical offset gives an infinite
-                // ratio rather than an exception, and Atan returns plus or minus 90 degrees.
-                angle = Math.Atan(offsety / offsetx);
+                // Atan2 keeps the quadrant of the offset, so a point left of the base stays left.
+                angle = Math.Atan2(offsety, offsetx);
                 mod_angle = angle + rotateangle;
                 newx = r * Math.Cos(mod_angle);
                 newy = r * Math.Sin(mod_angle);
@@ -419,7 +424,7 @@ namespace Diagramer
             // built.
             Point[] ptRT = new Point[sides];
             for (int i = 0; i < sides; i++)
-                ptRT[i] = rotatePoint(basePoint, SourcePoint, (360 / sides) * i);
+                ptRT[i] = rotatePoint(basePoint, SourcePoint, (360.0 / sides) * i);
             return ptRT;
         }
 
@@ -436,10 +441,10 @@ namespace Diagramer
 
             for (int i = 0; i < nStar; i++)
             {
-                ptRT[i * 2] = rotatePoint(basePoint, SourcePoint, (360 / nStar) * i);
+                ptRT[i * 2] = rotatePoint(basePoint, SourcePoint, (360.0 / nStar) * i);
                 // Inner points sit half a step after each tip. For 5 points the tips are at 0, 72
                 // and 144 degrees and the inner points at 36, 108 and 180 degrees.
-                ptRT[i * 2 + 1] = rotatePoint(basePoint, p, (360 / nStar) * ((float)i + 0.5f));
+                ptRT[i * 2 + 1] = rotatePoint(basePoint, p, (360.0 / nStar) * ((float)i + 0.5f));
             }
             return ptRT;
         }

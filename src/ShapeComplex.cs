@@ -63,14 +63,17 @@ namespace Diagramer
 			gpTemp = new GraphicsPath();
 			gpTemp.AddEllipse(X+weight/2, Y, w, h);
 			DrawRadiusFill(g,gpTemp);
+			gpTemp.Dispose();
 			
 			gpTemp = new GraphicsPath();
 			gpTemp.AddEllipse(X+weight*1.5f, Y, w, h);
 			DrawRadiusFill(g,gpTemp);
+			gpTemp.Dispose();
 
 			gpTemp = new GraphicsPath();
 			gpTemp.AddEllipse(X, Y + height/2, w, h);
 			DrawRadiusFill(g,gpTemp);
+			gpTemp.Dispose();
 			
 			gpTemp = new GraphicsPath();
 			gpTemp.AddEllipse(X + weight, Y + height/2, w, h);

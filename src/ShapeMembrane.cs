@@ -54,10 +54,10 @@ namespace Diagramer
                 float Y = _location.Y;
 
                 float height = _size.Width / 6;
-                float width = _size.Height / 6;
+                float width = Math.Max(1, _size.Height / 6);
 
-                // There is one column per step. width here is Height/6, the same as the circle
-                // size. With Width 120 and Height 60 the step is 10, giving 11 columns.
+                // There is one column per step. width here is Height/6, at least 1, the same as the
+                // circle size. With Width 120 and Height 60 the step is 10, giving 11 columns.
                 for (int i = 0; i < _size.Width / width - 1; i++)
                 {
 
@@ -103,6 +103,7 @@ namespace Diagramer
 
                     X = X + width;
                     gpTemp.Transform(flip);
+                    flip.Dispose();
 
                 }
 

@@ -79,6 +79,9 @@ namespace Diagramer
             shape.AddEllipse(locX + w, locY + w, w, h);
 
             DrawRadiusFill(g, shape );
+
+            shape.Dispose();
+            matrix.Dispose();
         }
         #endregion
     }

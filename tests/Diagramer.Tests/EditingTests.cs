@@ -57,6 +57,12 @@ namespace Diagramer.Tests
                 Assert.Equal(ShapeGenre.ConnectorRec, lConnector.ShapeType);
                 Assert.Equal("Connection " + lConnector.Order, lConnector.Name);
                 Assert.Equal(Action.Select, lDriver.Get<Action>("lAction"));
+
+                // A line between two shapes side by side is drawn up to its arrow.
+                lDriver.AddNodeAt(500, 100);
+                lDriver.Connect(0, new Point(130, 115), new Point(530, 115));
+                Assert.NotEqual(Color.White.ToArgb(), lDriver.Pixel(330, 115).ToArgb());
+                Assert.NotEqual(Color.White.ToArgb(), lDriver.Pixel(480, 115).ToArgb());
             });
         }
 
@@ -148,6 +154,28 @@ namespace Diagramer.Tests
                 Assert.True(lDriver.Get<ToolStripMenuItem>("connectorMovesAlongToolStripMenuItem").Checked);
                 lDriver.Drag(330, 365, 330, 465);
                 Assert.NotEqual(lHandle, lConnector.Location);
+
+                // The end and a shape after it are dragged 200 down: the handle, put on the line
+                // from (130,115) to (330,115), turns and stretches onto the line to (330,315).
+                Driver lOther = new Driver();
+                Shape lStart = lOther.AddNodeAt(100, 100);
+                Shape lEnd = lOther.AddNodeAt(300, 100);
+                lOther.AddNodeAt(500, 100);
+                Connector lCurve = Connect(lOther, 2, lStart, lEnd);
+                Ui.Answer(() => lOther.Click("straightenConnectionsToolStripMenuItem"), "OK");
+                lOther.Click("connectorMovesAlongToolStripMenuItem");
+                lOther.Drag(290, 90, 570, 140);
+                lOther.Drag(330, 115, 330, 315);
+                Point lMiddle = lCurve.Center(new Rectangle(lCurve.Location, lCurve.Size));
+                Assert.InRange(lMiddle.X, 227, 233);
+                Assert.InRange(lMiddle.Y, 212, 218);
+                // Later redraws leave it there, and so it stays where it is dragged by hand.
+                lOther.ClickCanvas(5, 5);
+                lOther.ClickCanvas(5, 5);
+                Assert.Equal(lMiddle, lCurve.Center(new Rectangle(lCurve.Location, lCurve.Size)));
+                lOther.Drag(lMiddle.X, lMiddle.Y, lMiddle.X, lMiddle.Y + 80);
+                lOther.ClickCanvas(5, 5);
+                Assert.Equal(new Point(lMiddle.X, lMiddle.Y + 80), lCurve.Center(new Rectangle(lCurve.Location, lCurve.Size)));
             });
         }
 
@@ -180,6 +208,13 @@ namespace Diagramer.Tests
                 lOther.ClickCanvas(130, 115);
                 lOther.Drag(160, 115, 90, 115);
                 Assert.Equal(new Rectangle(100, 100, 25, 30), new Rectangle(lB.Location, lB.Size));
+
+                // A membrane pressed to 3 px high is still drawn.
+                Driver lThin = new Driver();
+                lThin.ClickGlyph(lThin.Get<List<Shape>>("lGlyphList").FindIndex(g => g.ShapeType == ShapeGenre.Membrane));
+                lThin.ClickCanvas(50, 15);
+                lThin.Drag(50, 30, 50, 3);
+                Assert.Equal(new Size(100, 3), lThin.Shapes.Single().Size);
             });
         }
 
@@ -257,6 +292,12 @@ namespace Diagramer.Tests
                 Assert.Equal(new Point(200, 150), lDropped.Location);
                 Assert.Equal("Image " + lDropped.Order, lDropped.Name);
                 Assert.Equal(Color.Red.ToArgb(), lDriver.Pixel(220, 160).ToArgb());
+
+                // A file that is no picture, picked with the all-files filter, is reported.
+                string lNotes = Ui.TempFile("notes.txt");
+                File.WriteAllText(lNotes, "not a picture");
+                Assert.Equal("Error occured!", Ui.Answer(() => lDriver.Click("loadImageToolStripMenuItem"), lNotes + "|Open", "OK")[1]);
+                Assert.Equal(2, lDriver.Shapes.Count);
             });
         }
 

@@ -82,6 +82,10 @@ namespace Diagramer.Tests
                 Assert.Equal(lDriver.Shapes.Where(s => s.Location == new Point(100, 100) || s.Location == new Point(300, 250)).Select(s => s.UID).OrderBy(u => u), lKeys.Where(k => lDriver.Shapes.Any(s => s.UID == k && !s.IsConnector)).OrderBy(u => u));
                 // The opened drawing is on the canvas.
                 Assert.NotEqual(Color.White.ToArgb(), lDriver.Pixel(130, 115).ToArgb());
+
+                // Opening again replaces the group tree instead of adding to it.
+                Ui.Answer(() => lDriver.Click("openToolStripButton"), lPath + "|Open");
+                Assert.Single(lDriver.Get<TreeView>("trvGroup").Nodes);
             });
         }
 
@@ -128,14 +132,17 @@ namespace Diagramer.Tests
                 lDriver.Click("tsbInsText");
                 Ui.Answer(() => lDriver.Click("saveToolStripButton"));
             });
-            // The failed open leaves its stream to the collector, which closes the file.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             Assert.Equal("not a diagram", File.ReadAllText(lNotes));
+            // A file holding a type that no diagram has is not read.
+            string lForeign = Ui.TempFile("foreign.dig");
+            using (FileStream lStream = File.Create(lForeign))
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(lStream, new System.Collections.ArrayList { new List<Shape>(), new System.Collections.ArrayList(), new Version(1, 0) });
             Ui.Run(() =>
             {
                 Driver lDriver = new Driver();
                 Ui.Answer(() => lDriver.Click("openToolStripButton"), lPath + "|Open");
+                Assert.Equal(2, lDriver.Shapes.Count);
+                Assert.Equal("Error occured!", Ui.Answer(() => lDriver.Click("openToolStripButton"), lForeign + "|Open", "OK")[1]);
                 Assert.Equal(2, lDriver.Shapes.Count);
             });
         }

@@ -61,15 +61,16 @@ namespace Diagramer.Tests
                 lDriver.ClickCanvas(330, 115);
                 ClickTheme(lDriver, 19);
                 lDriver.Click("btnTheme");
-                Node lSample = (Node)lDriver.Get<List<Shape>>("lThemeList")[0];
+                Node lSample = lDriver.Get<Node>("lThemeSample");
                 Assert.Equal(lB.ColorBoundary, lSample.ColorBoundary);
                 Assert.Equal(lB.ColorCenter, lSample.ColorCenter);
                 Assert.Equal(Color.FromArgb(255, 0xd4, 0x57, 0x07), lSample.ColorBoundary);
 
-                // The sample then works as a theme of its own.
+                // The first palette row keeps its own red after a copied style.
                 lDriver.ClickCanvas(130, 115);
                 ClickTheme(lDriver, 0);
-                Assert.Equal(lB.ColorCenter, lA.ColorCenter);
+                Assert.Equal(Color.FromArgb(255, 255, 0, 0), lA.ColorBoundary);
+                Assert.Equal(Color.FromArgb(255, 255, 255, 255), lA.ColorCenter);
             });
         }
 
@@ -125,6 +126,19 @@ namespace Diagramer.Tests
                 lItems.SelectedIndex = 0;
                 Assert.False(lDriver.Get<Panel>("pnlProperty").Visible);
                 Assert.DoesNotContain(lDriver.Shapes, s => s.IsSelected);
+
+                // A caption set to the top and the middle is drawn in the top band only.
+                lDriver.Click("tsbInsText");
+                lDriver.Click("tsbProp");
+                lItems.SelectedIndex = 3;
+                lDriver.Get<TextBox>("tbxCaption").Text = "ab";
+                lDriver.Get<CheckBox>("ckbAutoFont").Checked = false;
+                lDriver.Get<ComboBox>("cbxTextVertAlign").SelectedItem = StringAlignment.Near;
+                lDriver.Get<ComboBox>("cbxTextHorizAlign").SelectedItem = StringAlignment.Center;
+                lDriver.Click("btnApply");
+                System.Func<int, int, int, bool> lInk = (x, top, bottom) => Enumerable.Range(top, bottom - top).Any(y => lDriver.Pixel(x, y).GetBrightness() < 0.5f);
+                Assert.Contains(Enumerable.Range(60, 30), x => lInk(x, 1, 16));
+                Assert.DoesNotContain(Enumerable.Range(10, 130), x => lInk(x, 20, 30));
             });
         }
 
