@@ -174,8 +174,8 @@ namespace Diagramer
                 Shape pShape = lListShapes[i];
                 if (pShape.IsConnector == true)
                 {
-                    Connector pCu = (Connector)pShape;
-                    if (!(lListShapes.Contains(pCu.ShapeStart) && lListShapes.Contains(pCu.ShapeEnd))) //Remove the connector if the ShapeStart or ShapeEnd cannot find in the current drawing area
+                    Connector pConnector = (Connector)pShape;
+                    if (!(lListShapes.Contains(pConnector.ShapeStart) && lListShapes.Contains(pConnector.ShapeEnd))) //Remove the connector if the ShapeStart or ShapeEnd cannot find in the current drawing area
                     {
                         lListShapes.Remove(pShape);
                         lUnDo.Push(pShape, Command.Remove);
@@ -404,8 +404,8 @@ namespace Diagramer
         //Exit
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult R = MessageBox.Show("Close Diagramer?", "", MessageBoxButtons.OKCancel);
-            if (R == DialogResult.OK)
+            DialogResult dR = MessageBox.Show("Close Diagramer?", "", MessageBoxButtons.OKCancel);
+            if (dR == DialogResult.OK)
             {
                 SaveFile();
                 Close();
@@ -507,21 +507,21 @@ namespace Diagramer
                     }
                     else
                     {
-                        Connector pCu = (Connector)pShape;
-                        Point pStart = pCu.Center(pCu.ShapeStart.RectRegion);
-                        Point pEnd = pCu.Center(pCu.ShapeEnd.RectRegion);
-                        Point pLoc = pCu.Center(pCu.RectRegion);
+                        Connector pConnector = (Connector)pShape;
+                        Point pStart = pConnector.Center(pConnector.ShapeStart.RectRegion);
+                        Point pEnd = pConnector.Center(pConnector.ShapeEnd.RectRegion);
+                        Point pLoc = pConnector.Center(pConnector.RectRegion);
 
-                        double nWid = pCu.Size.Width;
-                        double nHei = pCu.Size.Height;
+                        double nWid = pConnector.Size.Width;
+                        double nHei = pConnector.Size.Height;
 
-                        double dStart = pCu.Distance(pLoc, pStart);
-                        double dEnd = pCu.Distance(pLoc, pEnd);
+                        double dStart = pConnector.Distance(pLoc, pStart);
+                        double dEnd = pConnector.Distance(pLoc, pEnd);
 
                         int nX = (int)(pStart.X + (dStart) / (dStart + dEnd) * (pEnd.X - pStart.X) - nWid / 2);
                         int nY = (int)(pStart.Y + (dStart) / (dStart + dEnd) * (pEnd.Y - pStart.Y) - nHei / 2);
 
-                        pCu.Location = new Point(nX, nY);
+                        pConnector.Location = new Point(nX, nY);
                     }
 
                 }

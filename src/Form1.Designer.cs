@@ -145,7 +145,7 @@ namespace Diagramer {
 				this.cbxTextHorizAlign = new System.Windows.Forms.ComboBox();
 				this.lblTextVertAlign = new System.Windows.Forms.Label();
 				this.cbxTextVertAlign = new System.Windows.Forms.ComboBox();
-				this.lblRotaion = new System.Windows.Forms.Label();
+				this.lblRotation = new System.Windows.Forms.Label();
 				this.nudRotation = new System.Windows.Forms.NumericUpDown();
 				this.ckbAutoFont = new System.Windows.Forms.CheckBox();
 				this.btnApply = new System.Windows.Forms.Button();
@@ -1348,7 +1348,7 @@ namespace Diagramer {
 				this.gbxText.Controls.Add(this.cbxTextHorizAlign);
 				this.gbxText.Controls.Add(this.lblTextVertAlign);
 				this.gbxText.Controls.Add(this.cbxTextVertAlign);
-				this.gbxText.Controls.Add(this.lblRotaion);
+				this.gbxText.Controls.Add(this.lblRotation);
 				this.gbxText.Controls.Add(this.nudRotation);
 				this.gbxText.Controls.Add(this.ckbAutoFont);
 				this.gbxText.Location = new System.Drawing.Point(3, 556);
@@ -1489,14 +1489,14 @@ namespace Diagramer {
 				this.cbxTextVertAlign.TabIndex = 13;
 				this.cbxTextVertAlign.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cbxTextVertAlign_KeyUp);
 				// 
-				// lblRotaion
+				// lblRotation
 				// 
-				this.lblRotaion.AutoSize = true;
-				this.lblRotaion.Location = new System.Drawing.Point(6, 178);
-				this.lblRotaion.Name = "lblRotaion";
-				this.lblRotaion.Size = new System.Drawing.Size(60, 13);
-				this.lblRotaion.TabIndex = 14;
-				this.lblRotaion.Text = "Rotation";
+				this.lblRotation.AutoSize = true;
+				this.lblRotation.Location = new System.Drawing.Point(6, 178);
+				this.lblRotation.Name = "lblRotation";
+				this.lblRotation.Size = new System.Drawing.Size(60, 13);
+				this.lblRotation.TabIndex = 14;
+				this.lblRotation.Text = "Rotation";
 				// 
 				// nudRotation
 				// 

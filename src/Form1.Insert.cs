@@ -618,13 +618,13 @@ namespace Diagramer
             pBLine = new int[2];
             pBLine[0] = pBLine[1] = -1;
         }
-        public void DrawNewBLine(Shape iStart, Shape iEnd)
+        public void DrawNewBLine(Shape pStart, Shape pEnd)
         {
             // All connectors share this dotted arrow pen, whatever genre was picked.
             Pen lPen = new Pen(Color.DarkOrchid, 1);
             lPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
             lPen.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
-            Shape lConnector = ShapeFactory.Connector(lPen, iStart, iEnd, lShapeGenre);
+            Shape lConnector = ShapeFactory.Connector(lPen, pStart, pEnd, lShapeGenre);
             // The grab handle is sized to the connector's own bounds and matches its genre, a
             // rectangle or an ellipse marked "+". A plain Line connector gets no handle.
             if (lConnector.ShapeType == ShapeGenre.ConnectorRec)
@@ -762,10 +762,10 @@ namespace Diagramer
                         lList.Add(lNode);
                     }
 
-                    ArrayList  lCatched = new ArrayList();
-                    lCatched.Add(lListShapes);
-                    lCatched.Add(lList);
-                    bformatter.Serialize(stream, lCatched);
+                    ArrayList  lContent = new ArrayList();
+                    lContent.Add(lListShapes);
+                    lContent.Add(lList);
+                    bformatter.Serialize(stream, lContent);
                     stream.Close();
                     // Resetting the title drops the "*" unsaved mark, which is what
                     // saveToolStripButton_Click checks next time.

@@ -586,7 +586,7 @@ namespace Diagramer
 		private void pnlTheme_MouseMove(object sender, MouseEventArgs e)
 		{
 			Point p = new Point(e.X,e.Y) ;
-			bool flag = false ;
+			bool lBModify = false ;
 			bool lHit = false ;
 			int i = 0 ;
 			// The first ellipse under the pointer is highlighted and every other one
@@ -600,7 +600,7 @@ namespace Diagramer
 					if(!lshape.IsSelected)
 					{
 						lshape.IsSelected = true ;
-						flag = true ;
+						lBModify = true ;
 					}
 					// This is updated only on a hit, so moving into empty space leaves the last
 					// hovered index in place.
@@ -611,13 +611,13 @@ namespace Diagramer
 					if(lshape.IsSelected)
 					{
 						lshape.IsSelected = false ;
-						flag = true ;
+						lBModify = true ;
 					}
 				}
 			}
 			// Invalidate only when some highlight changed, so an ordinary move over the panel
 			// causes no repaint.
-			if(flag)	pnlGlyph.Invalidate() ;
+			if(lBModify)	pnlGlyph.Invalidate() ;
 		}
         /// <summary>
         /// Mouse Up Overriding method on the Theme
@@ -671,15 +671,14 @@ namespace Diagramer
 			{
 				// The style goes into the sample drawn by pnlCurrentTheme_Paint, not into the
 				// palette, whose first row keeps its own style.
-				Node lNode_0 = lThemeSample ;
-				Node lNode_1 = (Node)lListShapes[selected] ;
-				lNode_0.GradientStyle = lNode_1.GradientStyle ;
-				lNode_0.ColorBoundary = lNode_1.ColorBoundary ;
-				lNode_0.ColorCenter = lNode_1.ColorCenter ;
-				lNode_0.Focus = lNode_1.Focus ;
-				lNode_0.Scale = lNode_1.Scale ;
-				lNode_0.LineColor = lNode_1.LineColor ;
-				lNode_0.LineWidth = lNode_1.LineWidth ;
+				Node lSource = (Node)lListShapes[selected] ;
+				lThemeSample.GradientStyle = lSource.GradientStyle ;
+				lThemeSample.ColorBoundary = lSource.ColorBoundary ;
+				lThemeSample.ColorCenter = lSource.ColorCenter ;
+				lThemeSample.Focus = lSource.Focus ;
+				lThemeSample.Scale = lSource.Scale ;
+				lThemeSample.LineColor = lSource.LineColor ;
+				lThemeSample.LineWidth = lSource.LineWidth ;
 				pnlCurrentTheme.Invalidate() ;
 			}
 			catch{}

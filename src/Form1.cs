@@ -177,7 +177,7 @@ namespace Diagramer {
 		private System.Windows.Forms.ComboBox cbxTextHorizAlign;
 		private System.Windows.Forms.Label lblHorizAlign;
 		private System.Windows.Forms.Label lblGradientStyle;
-		private System.Windows.Forms.Label lblRotaion;
+		private System.Windows.Forms.Label lblRotation;
 		private System.Windows.Forms.NumericUpDown nudRotation;
 		private System.Windows.Forms.Button btnFont;
 		private System.Windows.Forms.Label lblFont;
