@@ -120,11 +120,6 @@ namespace Diagramer
             // InvalidCastException.
             _fillColor = ((SolidBrush)pBrush).Color;
 
-            Pen lPen = new Pen(_lineColor, _lineWidth);
-            Brush lBrush = new SolidBrush(_fillColor);
-            lPen.Dispose();
-            lBrush.Dispose();
-
             // This places the handle midway between the start shape's far corner and the end
             // shape's location, 10 pixels higher. Example: start at (0,0) with size 100x50 and end
             // at (200,100) give X=(0+200+100)/2=150 and Y=(0+100+50)/2-10=65.
@@ -197,8 +192,8 @@ namespace Diagramer
             float x2 = p2.X;    // End point x
             float y2 = p2.Y;    // End point y
 
-            float xl = (float)Math.Abs(x2 - x1); // Length of X line
-            float yl = (float)Math.Abs(y2 - y1); // Length of Y line
+            float xl = Math.Abs(x2 - x1); // Length of X line
+            float yl = Math.Abs(y2 - y1); // Length of Y line
 
             float x, y, xt, yt;
 
@@ -246,7 +241,6 @@ namespace Diagramer
 
         public override void Draw(Graphics g)
         {
-            Brush lBrush = new SolidBrush(_fillColor);
             Pen lPen = new Pen(_lineColor, _lineWidth);
            
             // The region is rebuilt first because _location may have been changed since the last
@@ -278,15 +272,13 @@ namespace Diagramer
 
             PointF p1 = shapeCenter[1];
             PointF p2 = shapeCenter[2];
-            Rectangle recEnd = CalcLineCapSize(ref p1, ref p2);
+            CalcLineCapSize(ref p1, ref p2);
             // The line stops at the cap tail instead of the end shape's center.
             shapeCenter[2] = p1;
 
             if (_isSelected == true)
             {
-                lBrush.Dispose();
                 lPen.Dispose();
-                lBrush = new SolidBrush(_colorHighlight);
                 lPen = new Pen(_colorHighlight, _lineWidth);
             }
 
@@ -329,7 +321,6 @@ namespace Diagramer
                 ((Node)_shapeGrab).FontColor = _fontColor;
                 _shapeGrab.Draw(g);
             }
-            lBrush.Dispose();
             lPen.Dispose();
         }
 

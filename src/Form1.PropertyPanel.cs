@@ -489,7 +489,7 @@ namespace Diagramer
             // The glyph is 5 pixels narrower and 3 pixels lower than the item bounds, e.g. a
             // 120×16 item gives 115×13. It is drawn from (0, 0), and e.Index is not read, so every
             // item shows the same arrow.
-            Size s = new Size((int)(e.Bounds.Width-5), (int)(e.Bounds.Height-3));
+            Size s = new Size(e.Bounds.Width-5, e.Bounds.Height-3);
             Pen pen = new Pen(Color.BlueViolet, 1);
             Brush b = new SolidBrush(Color.White);
             pen.EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;

@@ -521,7 +521,7 @@ namespace Diagramer
             Font lFont = new Font("Times New Roman",10) ;
             Brush lBrush = new SolidBrush(Color.Black) ;
             
-            Node lShape = (Node)ShapeFactory.Ellipse(lPoint,lSize,"")  ;
+            Node lShape ;
 
 
             // Length counts every cell of the two-dimensional array, so dividing by the eight
@@ -552,7 +552,7 @@ namespace Diagramer
                 lGraphics.DrawString(lShape.Name,lFont,lBrush,15  + lDimension, lPoint.Y) ;
                 // Palette indices follow row order, and MouseMove stores that index in
                 // ThemeSelected.
-                lThemeList.Add((Shape)lShape);
+                lThemeList.Add(lShape);
 
             }
             

@@ -290,13 +290,12 @@ namespace Diagramer {
 				// Starts from a fresh clone of the background and draws shapes in list order, so
 				// later shapes cover earlier ones.
 				lBitmapdrawingArea = (Bitmap)lBitmapOriginalDrawingArea.Clone();
-				Bitmap lBitmapTempDrawingArea = lBitmapdrawingArea;
-				Graphics g = Graphics.FromImage(lBitmapTempDrawingArea);
+				Graphics g = Graphics.FromImage(lBitmapdrawingArea);
 				g.SmoothingMode = SmoothingMode.AntiAlias;
 				for (int i = 0; i < lListShapes.Count; i++) {
 						lListShapes[i].Draw(g);
 				}
-				pbxMain.Image = lBitmapTempDrawingArea;
+				pbxMain.Image = lBitmapdrawingArea;
 				pbxMain.Invalidate();
 				g.Dispose();
 		}
@@ -631,14 +630,11 @@ namespace Diagramer {
 		/// 20, height 50.
 		/// </summary>
 		private Rectangle RectangleFromPoints(Point p1, Point p2) {
-				int x1 = p1.X;
-				int y1 = p1.Y;
-				x1 = Math.Min(p1.X, p2.X);
-				y1 = Math.Min(p1.Y, p2.Y);
-				int w = (Math.Abs(p1.X - p2.X));
-				int h = (Math.Abs(p1.Y - p2.Y));
-				Rectangle lRectPath = new Rectangle(x1, y1, w, h);
-				return lRectPath;
+				int x1 = Math.Min(p1.X, p2.X);
+				int y1 = Math.Min(p1.Y, p2.Y);
+				int w = Math.Abs(p1.X - p2.X);
+				int h = Math.Abs(p1.Y - p2.Y);
+				return new Rectangle(x1, y1, w, h);
 		}
 
 		#region util function
@@ -673,8 +669,7 @@ namespace Diagramer {
 		/// </summary>
 		private void DrawSelectionBoxSet(Point lMouseUp) {
 				lBitmapdrawingArea = (Bitmap)lBitmapOriginalDrawingArea.Clone();
-				Bitmap lBitmapTempDrawingArea = lBitmapdrawingArea;
-				Graphics gr = Graphics.FromImage(lBitmapTempDrawingArea);
+				Graphics gr = Graphics.FromImage(lBitmapdrawingArea);
 				gr.SmoothingMode = SmoothingMode.AntiAlias;
 				Rectangle rect = RectangleFromPoints(lMouseUp, lMouseDown);
 
@@ -696,7 +691,7 @@ namespace Diagramer {
 						multiSelection = true;
 				}
 				gr.Dispose();
-				pbxMain.Image = lBitmapTempDrawingArea;
+				pbxMain.Image = lBitmapdrawingArea;
 				pbxMain.Invalidate();
 		}
 
@@ -706,8 +701,7 @@ namespace Diagramer {
 		/// </summary>
 		private void DragShapesSet(Point lMouseUp) {
 				lBitmapdrawingArea = (Bitmap)lBitmapOriginalDrawingArea.Clone();
-				Bitmap lBitmapTempDrawingArea = lBitmapdrawingArea;
-				Graphics gr = Graphics.FromImage(lBitmapTempDrawingArea);
+				Graphics gr = Graphics.FromImage(lBitmapdrawingArea);
 				gr.SmoothingMode = SmoothingMode.AntiAlias;
 				int xPos = 0;
 				int yPos = 0;
@@ -736,7 +730,7 @@ namespace Diagramer {
 						lOriShapeLocation[a] = lShape.Location;
 				}
 				gr.Dispose();
-				pbxMain.Image = lBitmapTempDrawingArea;
+				pbxMain.Image = lBitmapdrawingArea;
 				pbxMain.Invalidate();
 		}
 	}

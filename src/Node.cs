@@ -254,7 +254,6 @@ namespace Diagramer
                 // therefore hold the rotated outline, while _rectRegion stays upright.
                 gp.Transform(m);
                 _pathPoints = gp.PathPoints;
-                PathData pathdata = gp.PathData;
                 gpFont.Transform(m);
 
 
@@ -398,7 +397,7 @@ namespace Diagramer
                 double mod_angle, newx, newy;
                 // The angle is taken in degrees. Because screen y grows downward, a positive angle
                 // turns clockwise on screen.
-                double rotateangle = rotationAngle * (3.1415926535897931 / 180);
+                double rotateangle = rotationAngle * (Math.PI / 180);
                 r = Math.Sqrt(Math.Pow(offsetx, 2) + Math.Pow(offsety, 2));
                 // Atan2 keeps the quadrant of the offset, so a point left of the base stays left.
                 angle = Math.Atan2(offsety, offsetx);
@@ -444,7 +443,7 @@ namespace Diagramer
                 ptRT[i * 2] = rotatePoint(basePoint, SourcePoint, (360.0 / nStar) * i);
                 // Inner points sit half a step after each tip. For 5 points the tips are at 0, 72
                 // and 144 degrees and the inner points at 36, 108 and 180 degrees.
-                ptRT[i * 2 + 1] = rotatePoint(basePoint, p, (360.0 / nStar) * ((float)i + 0.5f));
+                ptRT[i * 2 + 1] = rotatePoint(basePoint, p, (360.0 / nStar) * (i + 0.5f));
             }
             return ptRT;
         }
@@ -453,7 +452,7 @@ namespace Diagramer
         {
             if (angle != 0)
             {
-                double cosA, sinA, a, b, c, d, e;
+                double cosA, sinA, a, b;
                 int i;
                 double xt, yt;
                 // 57.29578 is degrees per radian. The cosA variable holds radians until the next
@@ -461,8 +460,8 @@ namespace Diagramer
                 cosA = angle / 57.29578;
                 sinA = Math.Sin(cosA);
                 cosA = Math.Cos(cosA);
-                a = (double)ptCenter.X - (double)ptCenter.X * cosA - (double)ptCenter.Y * sinA;
-                b = (double)ptCenter.Y + (double)ptCenter.X * sinA - (double)ptCenter.Y * cosA;
+                a = ptCenter.X - ptCenter.X * cosA - ptCenter.Y * sinA;
+                b = ptCenter.Y + ptCenter.X * sinA - ptCenter.Y * cosA;
                 i = 0;
                 while (i < ptControl.Length)
                 {

@@ -47,9 +47,6 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			int X = _location.X;
-			int Y = _location.Y;
-
 			// Steps are twelfths of the width. height is the full box height, and bodyHeight is a
 			// fraction of it.
 			float width = _size.Width/12;

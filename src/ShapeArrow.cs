@@ -60,9 +60,6 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			int X = _location.X;
-			int Y = _location.Y;
-			
 			float w, h, x1;
 
 			PointF[] lineStart;

@@ -47,9 +47,6 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			int X = _location.X;
-			int Y = _location.Y;
-
 			// Steps are eighths of the box, with integer division first.
 			float width = _size.Width/8;
 			float height = _size.Height/8;

@@ -41,8 +41,6 @@ namespace Diagramer
 
             GraphicsPath shape = new GraphicsPath();
 
-            int x = _location.X;
-            int y = _location.Y;
             int w = _size.Width;
             int h = _size.Height;
             

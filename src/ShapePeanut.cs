@@ -47,9 +47,6 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			int X = _location.X;
-			int Y = _location.Y;
-
 			float height = _size.Width/4;
 			float width = _size.Height/4;
 

@@ -47,9 +47,6 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			int X = _location.X;
-			int Y = _location.Y;
-
 			float width = _size.Width/3;
 			float height = _size.Height/9;
 

@@ -45,8 +45,6 @@ namespace Diagramer
             int y = _location.Y;
             int w = _size.Width;
             int h = _size.Height;
-            
-            Point center = Center(_rectRegion);
 
             // This line starts the path at the apex; the base is added next and CloseFigure joins
             // both ends back to the apex.

@@ -45,9 +45,6 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			int X = _location.X;
-			int Y = _location.Y;
-
 			// Integer division runs first, so Width 100 gives 16 and the shape spans 96 px. Here
 			// height is the horizontal step and width the vertical one.
 			float height = _size.Width/6;

@@ -47,14 +47,11 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			int X = _location.X;
-			int Y = _location.Y;
-
 			float height = _size.Width/6;
 			float width = _size.Height/6;
 
 			// The outline is the same as ShapeYRound's, with lineEnd2 taking the place of the arc.
-			PointF[] lineStart,lineEnd,start,
+			PointF[] lineEnd,start,
 				lineEnd1 = 
 				{
 					new PointF(height*4,0), 
