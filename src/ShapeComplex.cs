@@ -50,23 +50,23 @@ namespace Diagramer
 			int X = _location.X;
 			int Y = _location.Y;
 
-			float weight = _size.Width/4;
+			float width = _size.Width/4;
 			float height = _size.Height/4;
 
 			// Each ellipse is 2.5 by 3.5 quarters. With offsets of up to 1.5 and 0.5 quarters,
 			// together they reach 4 quarters each way, the full box.
-			float w = weight*2.5f;
+			float w = width*2.5f;
 			float h = height*3.5f;
 
 
 			// Draw order is stacking order, so each later ellipse paints over the earlier ones.
 			gpTemp = new GraphicsPath();
-			gpTemp.AddEllipse(X+weight/2, Y, w, h);
+			gpTemp.AddEllipse(X+width/2, Y, w, h);
 			DrawRadiusFill(g,gpTemp);
 			gpTemp.Dispose();
 			
 			gpTemp = new GraphicsPath();
-			gpTemp.AddEllipse(X+weight*1.5f, Y, w, h);
+			gpTemp.AddEllipse(X+width*1.5f, Y, w, h);
 			DrawRadiusFill(g,gpTemp);
 			gpTemp.Dispose();
 
@@ -76,7 +76,7 @@ namespace Diagramer
 			gpTemp.Dispose();
 			
 			gpTemp = new GraphicsPath();
-			gpTemp.AddEllipse(X + weight, Y + height/2, w, h);
+			gpTemp.AddEllipse(X + width, Y + height/2, w, h);
 			DrawRadiusFill(g,gpTemp);
 
 			gpTemp.Dispose();

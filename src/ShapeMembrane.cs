@@ -53,12 +53,11 @@ namespace Diagramer
                 float X = _location.X;
                 float Y = _location.Y;
 
-                float height = _size.Width / 6;
-                float width = Math.Max(1, _size.Height / 6);
+                float step = Math.Max(1, _size.Height / 6);
 
-                // There is one column per step. width here is Height/6, at least 1, the same as the
+                // There is one column per step. The step is Height/6, at least 1, the same as the
                 // circle size. With Width 120 and Height 60 the step is 10, giving 11 columns.
-                for (int i = 0; i < _size.Width / width - 1; i++)
+                for (int i = 0; i < _size.Width / step - 1; i++)
                 {
 
                     PointF[] start, end;
@@ -66,42 +65,42 @@ namespace Diagramer
 
                     PointF[] startE = 
 				    {
-					    new PointF(X+width/2,width+Y),
-					    new PointF(X+width/5,width*1.5f+Y),
-					    new PointF(X+width*0.45f,width*2.5f+Y),
-					    new PointF(X+width/5,width*3+Y),
-					    new PointF(X+width*0.46f,width*2.5f+Y),
-					    new PointF(X+width*0.22f,width*1.5f+Y)
+					    new PointF(X+step/2,step+Y),
+					    new PointF(X+step/5,step*1.5f+Y),
+					    new PointF(X+step*0.45f,step*2.5f+Y),
+					    new PointF(X+step/5,step*3+Y),
+					    new PointF(X+step*0.46f,step*2.5f+Y),
+					    new PointF(X+step*0.22f,step*1.5f+Y)
 				    };
 
                     PointF[] endE = 
 				    {
-					    new PointF(X+width/2,width+Y),
-					    new PointF(X+width/5*4,width*1.5f+Y),
-					    new PointF(X+width*0.55f,width*2.5f+Y),
-					    new PointF(X+width/5*4,width*3+Y),
-					    new PointF(X+width*0.54f,width*2.5f+Y),
-					    new PointF(X+width*0.78f,width*1.5f+Y)
+					    new PointF(X+step/2,step+Y),
+					    new PointF(X+step/5*4,step*1.5f+Y),
+					    new PointF(X+step*0.55f,step*2.5f+Y),
+					    new PointF(X+step/5*4,step*3+Y),
+					    new PointF(X+step*0.54f,step*2.5f+Y),
+					    new PointF(X+step*0.78f,step*1.5f+Y)
 				    };
 
                     start = startE;
                     end = endE;
 
-                    gpTemp.AddEllipse(X, Y, width, width);
+                    gpTemp.AddEllipse(X, Y, step, step);
                     gpTemp.AddClosedCurve(start);
                     gpTemp.AddClosedCurve(end);
                     // The flip mirrors about y = Y + 3 steps, the middle of the box. The first
                     // flip moves this column's closed tails to the bottom. The second brings them
                     // back up and sends the open-tail set just added below. Earlier columns flip
                     // twice and stay put.
-                    flip = new Matrix(1, 0, 0, -1, 0, Y * 2 + 6 * width);
+                    flip = new Matrix(1, 0, 0, -1, 0, Y * 2 + 6 * step);
                     gpTemp.Transform(flip);
 
-                    gpTemp.AddEllipse(X, Y, width, width);
+                    gpTemp.AddEllipse(X, Y, step, step);
                     gpTemp.AddCurve(start);
                     gpTemp.AddCurve(end);
 
-                    X = X + width;
+                    X = X + step;
                     gpTemp.Transform(flip);
                     flip.Dispose();
 

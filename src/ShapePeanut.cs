@@ -47,22 +47,22 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			float height = _size.Width/4;
-			float width = _size.Height/4;
+			float width = _size.Width/4;
+			float height = _size.Height/4;
 
 			// The waist points sit at x = 1 and 3 units, so the waist is half the box width. Width
 			// 100 gives a unit of 25 and a waist from 25 to 75.
 			PointF[] start,
 				lineEnd = 
 				{
-					new PointF(height*2,0), 
-					new PointF(height*4,width), 
-					new PointF(height*3,width*2),  
-					new PointF(height*4,width*3),  
-					new PointF(height*2,width*4),
-					new PointF(0,width*3),  
-					new PointF(height,width*2),  
-					new PointF(0,width)
+					new PointF(width*2,0), 
+					new PointF(width*4,height), 
+					new PointF(width*3,height*2),  
+					new PointF(width*4,height*3),  
+					new PointF(width*2,height*4),
+					new PointF(0,height*3),  
+					new PointF(width,height*2),  
+					new PointF(0,height)
 				};
 			
 			start = PointOffset(lineEnd,_location);

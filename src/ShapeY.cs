@@ -45,27 +45,26 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			// Integer division runs first, so Width 100 gives 16 and the shape spans 96 px. Here
-			// height is the horizontal step and width the vertical one.
-			float height = _size.Width/6;
-			float width = _size.Height/6;
+			// Integer division runs first, so Width 100 gives 16 and the shape spans 96 px.
+			float width = _size.Width/6;
+			float height = _size.Height/6;
 
 			// The outline starts and ends at the notch point, so the open curve leaves that point
 			// sharp.
 			PointF[] start,
 				lineEnd = 
 				{
-					new PointF(height*3,width*2),
-					new PointF(height*5,0),
-					new PointF(height*6,width),
-					new PointF(height*4,width*3),
-					new PointF(height*4,width*5),
-					new PointF(height*3,width*6),
-					new PointF(height*2,width*5),
-					new PointF(height*2,width*3),
-					new PointF(0,width),
-					new PointF(height,0),
-					new PointF(height*3,width*2)
+					new PointF(width*3,height*2),
+					new PointF(width*5,0),
+					new PointF(width*6,height),
+					new PointF(width*4,height*3),
+					new PointF(width*4,height*5),
+					new PointF(width*3,height*6),
+					new PointF(width*2,height*5),
+					new PointF(width*2,height*3),
+					new PointF(0,height),
+					new PointF(width,0),
+					new PointF(width*3,height*2)
 				};
 			
 			start = PointOffset(lineEnd,_location);

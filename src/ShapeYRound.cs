@@ -50,25 +50,25 @@ namespace Diagramer
 			int X = _location.X;
 			int Y = _location.Y;
 
-			float height = _size.Width/6;
-			float width = _size.Height/6;
+			float width = _size.Width/6;
+			float height = _size.Height/6;
 
 			PointF[] start,
 				lineEnd = 
 				{
-					new PointF(height*4,0), 
-					new PointF(height*6,width), 
-					new PointF(height*4,width*3),  
-					new PointF(height*4,width*5),  
-					new PointF(height*3,width*6),
-					new PointF(height*2,width*5),  
-					new PointF(height*2,width*3),  
-					new PointF(0,width),
-					new PointF(height*2,0)
+					new PointF(width*4,0), 
+					new PointF(width*6,height), 
+					new PointF(width*4,height*3),  
+					new PointF(width*4,height*5),  
+					new PointF(width*3,height*6),
+					new PointF(width*2,height*5),  
+					new PointF(width*2,height*3),  
+					new PointF(0,height),
+					new PointF(width*2,0)
 				};
 			// This rectangle is already in absolute coordinates, so it must not go through
 			// PointOffset. It spans 2..4 units across and -1..1.5 down.
-			RectangleF otherpart = new RectangleF(height*2+X,Y-width,height*2,width*2.5f);
+			RectangleF otherpart = new RectangleF(width*2+X,Y-height,width*2,height*2.5f);
 
 			start = PointOffset(lineEnd,_location);
 

@@ -47,28 +47,28 @@ namespace Diagramer
 
 			GraphicsPath gpTemp = new GraphicsPath();
 
-			float height = _size.Width/6;
-			float width = _size.Height/6;
+			float width = _size.Width/6;
+			float height = _size.Height/6;
 
 			// The outline is the same as ShapeYRound's, with lineEnd2 taking the place of the arc.
 			PointF[] lineEnd,start,
 				lineEnd1 = 
 				{
-					new PointF(height*4,0), 
-					new PointF(height*6,width), 
-					new PointF(height*4,width*3),  
-					new PointF(height*4,width*5),  
-					new PointF(height*3,width*6),
-					new PointF(height*2,width*5),  
-					new PointF(height*2,width*3),  
-					new PointF(0,width),
-					new PointF(height*2,0)
+					new PointF(width*4,0), 
+					new PointF(width*6,height), 
+					new PointF(width*4,height*3),  
+					new PointF(width*4,height*5),  
+					new PointF(width*3,height*6),
+					new PointF(width*2,height*5),  
+					new PointF(width*2,height*3),  
+					new PointF(0,height),
+					new PointF(width*2,0)
 				},
 				lineEnd2 = 
 				{
-					new PointF(height*2,0), 
-					new PointF(height*2,width*1.5f), 
-					new PointF(height*4,width*1.5f)
+					new PointF(width*2,0), 
+					new PointF(width*2,height*1.5f), 
+					new PointF(width*4,height*1.5f)
 				};
 
 			start = PointOffset(lineEnd1,_location);
