@@ -7,7 +7,7 @@ namespace Diagramer
     [Serializable]
     public class ShapeEllipse : Node
     {
-        // Uesd by BinaryFormat to Deserilize the object
+        // Used by BinaryFormatter to deserialize the object
         private ShapeEllipse()
         {
 

@@ -32,7 +32,7 @@ namespace Diagramer
         }
 
 
-        // Uesd by BinaryFormat to Deserilize the object
+        // Used by BinaryFormatter to deserialize the object
         private ShapeRectangle()
         {
 

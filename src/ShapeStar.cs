@@ -41,7 +41,7 @@ namespace Diagramer
 
         #region Contructors
 
-        // Uesd by BinaryFormat to Deserilize the object
+        // Used by BinaryFormatter to deserialize the object
         private ShapeStar()
         {
 
