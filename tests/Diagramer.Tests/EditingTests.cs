@@ -8,7 +8,7 @@ using Xunit;
 namespace Diagramer.Tests
 {
     /// <summary>
-    /// Jobs 3 to 14: drawing and editing on the canvas, from the toolbar, menus, palette, mouse
+    /// Drawing and editing on the canvas, from the toolbar, menus, palette, mouse
     /// and context menu.
     /// </summary>
     public class EditingTests

@@ -10,7 +10,7 @@ using Xunit;
 namespace Diagramer.Tests
 {
     /// <summary>
-    /// Jobs 18 to 23: new diagram, files, images, printing, help and exit. The file dialogs get
+    /// New diagram, files, images, printing, help and exit. The file dialogs get
     /// their file name typed into their own name box, then their button clicked.
     /// </summary>
     public class FileTests

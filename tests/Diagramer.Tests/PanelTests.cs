@@ -7,7 +7,7 @@ using Xunit;
 namespace Diagramer.Tests
 {
     /// <summary>
-    /// Jobs 15 to 17: the theme tab, the property panel and the group tree. The colour dialog
+    /// The theme tab, the property panel and the group tree. The colour dialog
     /// gets its colour set before its OK button is clicked, since picking one in it takes a
     /// click on its colour field.
     /// </summary>

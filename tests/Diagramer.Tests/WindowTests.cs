@@ -7,7 +7,7 @@ using Xunit;
 namespace Diagramer.Tests
 {
     /// <summary>
-    /// Jobs 1 and 2: the start of the program and adding nodes from the palette and toolbar.
+    /// The start of the program and adding nodes from the palette and toolbar.
     /// </summary>
     public class WindowTests
     {
